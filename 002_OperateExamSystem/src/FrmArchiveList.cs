@@ -67,6 +67,14 @@ namespace OperateExamSystem
         }
 
         /// <summary>
+        /// 双击行时打开；默认同修改
+        /// </summary>
+        protected virtual void OpenRow(string id)
+        {
+            OpenChange(id);
+        }
+
+        /// <summary>
         /// 删除选中行
         /// </summary>
         protected virtual void DeleteRow(string id)
@@ -167,7 +175,7 @@ namespace OperateExamSystem
             try
             {
                 if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
-                OpenChange(dgv["id", e.RowIndex].Value.ToString());
+                OpenRow(dgv["id", e.RowIndex].Value.ToString());
                 dgvDatabind();
             }
             catch (Exception ex)
