@@ -60,6 +60,7 @@ namespace OperateExamSystem.Tests
         {
             var pending = new Queue<Action<Form>>(onDialog);
             var seen = new HashSet<Form>();
+            Exception failure = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -70,17 +71,25 @@ namespace OperateExamSystem.Tests
                         Messages.Add((string)MessageBoxForm.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                         f.DialogResult = Answer;
                     }
-                    else if (f.Modal && seen.Add(f) && pending.Count > 0)
+                    else if (f.Modal && seen.Add(f))
                     {
-                        timer.Stop();
-                        pending.Dequeue()(f);
-                        timer.Start();
+                        try
+                        {
+                            if (pending.Count == 0) throw new InvalidOperationException("unexpected dialog " + f.GetType().Name);
+                            pending.Dequeue()(f);
+                        }
+                        catch (Exception ex)
+                        {
+                            failure = failure ?? ex;
+                            f.Close();
+                        }
                     }
                 }
             };
             timer.Start();
             try { act(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (failure != null) throw failure;
         }
 
         /// <summary>Shows a window and lets its Load run.</summary>

@@ -1,0 +1,164 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using OESLibrary;
+using OperateExamSystem;
+using Xunit;
+
+namespace OperateExamSystem.Tests
+{
+    public class ProgramTests
+    {
+        /// <summary>Adds an account for the current exam and returns its i_id.</summary>
+        internal static int AddCode(string ccode, string name)
+        {
+            DbObject.ExecSql("insert code(ccode,ccode_name,c_accid,c_eid) values(@p0,@p1,'001',@p2)",
+                new SqlParameter("@p0", ccode), new SqlParameter("@p1", name), new SqlParameter("@p2", FrmMethod._CurrentExamID));
+            return Convert.ToInt32(Db.Scalar("select max(i_id) from code where c_eid=@p0", FrmMethod._CurrentExamID));
+        }
+
+        [Fact]
+        public void Start_CreatesTheExamAndShowsTheMainWindow()
+        {
+            ExamInfo ei = Program.StartExam("1", "1");
+            Assert.Equal(ei.ExamID, FrmMethod._CurrentExamID);
+            Assert.Equal("1", Db.Scalar("select c_operid from t_exam where c_eid=@p0", ei.ExamID).ToString());
+            FrmMain frm = Ui.Show(new FrmMain());
+            Assert.Equal("001", Ui.Get<Label>(frm, "lblAccName").Text);
+            Assert.Equal("考生一", Ui.Get<Label>(frm, "lblUsername").Text);
+            Assert.Equal(DbObject.GetDateTime().ToShortDateString(), Ui.Get<Label>(frm, "lblDate").Text);
+            Assert.Equal("cFrmBasicCode", Ui.Get<Panel>(frm, "pnlChildForm").Controls.OfType<Form>().Single().Name);
+            frm.Close();
+        }
+
+        [Fact]
+        public void End_GradesTheSectionAndFinishesTheExam()
+        {
+            ExamInfo ei = Program.StartExam("1", "1");
+            DbObject.ExecSql("insert Department(cDepCode,cDepName,c_accid,c_eid) values('01','财务部','001',@p0)", new SqlParameter("@p0", ei.ExamID));
+            var questions = Questions.GetSectionQuestions(ei.SectionID);
+
+            FrmResult frm = Ui.Show(new FrmResult(questions, ei));
+
+            Assert.Equal("1/" + questions.Count, Ui.Get<Label>(frm, "lblResult").Text);
+            object best = Db.Scalar("select max(c_result) from t_exam where c_operid=1 and c_sctid=1");
+            Assert.Equal(best + "/" + questions.Count, Ui.Get<Label>(frm, "lblBestResultEver").Text);
+            DataGridView dgv = Ui.Get<DataGridView>(frm, "dgvQuestions");
+            Assert.Equal(questions.Select(q => q.Text), dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["c_text"].Value));
+            Assert.Equal(ExamInfoStatus.已交卷, new ExamInfo(ei.ExamID).Status);
+            Assert.Equal(0, Db.Count("Department"));
+            frm.Close();
+        }
+
+        static FrmVoucher FillVoucher(params object[] lines)
+        {
+            FrmVoucher frm = Ui.Show(new FrmVoucher());
+            DataGridView dgv = Ui.Get<DataGridView>(frm, "dgvVcInfo");
+            for (int i = 0; i < lines.Length / 3; i++)
+            {
+                dgv["c_title", i].Value = "提现";
+                dgv["c_code", i].Value = lines[i * 3];
+                dgv["c_debit", i].Value = lines[i * 3 + 1];
+                dgv["c_credit", i].Value = lines[i * 3 + 2];
+            }
+            return frm;
+        }
+
+        [Fact]
+        public void Voucher_SavesOnlyABalancedVoucher()
+        {
+            Db.NewExam();
+            int cash = AddCode("1001", "库存现金"), bank = AddCode("1002", "银行存款");
+
+            Ui.Click(FillVoucher(cash, "500", null, bank, null, "400"), "btnSave");
+            Assert.Contains("不平衡", Ui.Messages.Last());
+            Ui.Click(FillVoucher(), "btnSave");
+            Assert.Equal("没有有效条目可以保存。", Ui.Messages.Last());
+            Assert.Equal(0, Db.Count("GL_accvouch"));
+
+            FrmVoucher frm = FillVoucher(cash, "500", null, bank, null, "500");
+            Ui.Get<DataGridView>(frm, "dgvVcInfo")["c_dept", 0].Value = "7";
+            Ui.Click(frm, "btnSave");
+            Assert.True(frm.IsDisposed);
+            object vid = Db.Scalar("select i_id from GL_accvouch where c_eid=@p0 and ino_id=1 and cbill='考生一' and csign='记'", FrmMethod._CurrentExamID);
+            Assert.Equal(500m, Db.Scalar("select md from GL_accvouchDtl where i_id=@p0 and ccode=@p1", vid, cash));
+            Assert.Equal(500m, Db.Scalar("select mc from GL_accvouchDtl where i_id=@p0 and ccode=@p1", vid, bank));
+            Assert.Equal("7", Db.Scalar("select a.cDept from GL_accvouchDtlatt a join GL_accvouchDtl d on d.id=a.did where d.i_id=@p0", vid));
+        }
+
+        [Fact]
+        public void Voucher_ChecksSignsBooksVoidsAndMovesBetweenVouchers()
+        {
+            Db.NewExam();
+            int cash = AddCode("1001", "库存现金"), bank = AddCode("1002", "银行存款");
+            Ui.Click(FillVoucher(cash, "100", null, bank, null, "100"), "btnSave");
+            Ui.Click(FillVoucher(bank, "200", null, cash, null, "200"), "btnSave");
+            string first = Db.Scalar("select i_id from GL_accvouch where c_eid=@p0 and ino_id=1", FrmMethod._CurrentExamID).ToString();
+            FrmMethod._CurrentUserName = "复核员";
+
+            FrmVoucher frm = Ui.Show(new FrmVoucher(first));
+            Assert.Equal("0001", Ui.Get<Label>(frm, "lblVoucherNo").Text);
+            Assert.StartsWith("100", Ui.Get<DataGridView>(frm, "dgvVcInfo")["c_debit", 0].Value.ToString());
+            foreach (string[] step in new[] { new[] { "btnCheck", "cCheck" }, new[] { "btnCasher", "cCashier" }, new[] { "btnBook", "cBook" } })
+            {
+                Ui.Click(frm, step[0]);
+                Assert.Equal("复核员", Db.Scalar(string.Format("select {0} from GL_accvouch where i_id=@p0", step[1]), first));
+            }
+            Ui.Click(frm, "btnCheck");
+            Assert.Equal(DBNull.Value, Db.Scalar("select cCheck from GL_accvouch where i_id=@p0", first));
+            Assert.False(Ui.Get<Button>(frm, "btnDel").Enabled);
+
+            Ui.Click(frm, "btnNxt");
+            Assert.Equal("0002", Ui.Get<Label>(frm, "lblVoucherNo").Text);
+            Ui.Click(frm, "btnDel");
+            Assert.True(Ui.Get<Panel>(frm, "pnlDel").Visible);
+            Assert.Equal(true, Db.Scalar("select bdelete from GL_accvouch where c_eid=@p0 and ino_id=2", FrmMethod._CurrentExamID));
+            Ui.Click(frm, "btnPre");
+            Assert.Equal("0001", Ui.Get<Label>(frm, "lblVoucherNo").Text);
+            frm.Close();
+        }
+
+        [Fact]
+        public void VoucherTypeChange_InsertsAndUpdatesWithAccounts()
+        {
+            Db.NewExam();
+            int cash = AddCode("1001", "库存现金"), bank = AddCode("1002", "银行存款");
+            FrmVoucherTypeChange frm = Ui.Show(new FrmVoucherTypeChange());
+            Ui.SetText(frm, "txtCode", "收");
+            Ui.SetText(frm, "txtName", "收款凭证");
+            Ui.Get<ComboBox>(frm, "cboCode1").SelectedValue = cash.ToString();
+            Ui.Click(frm, "btnSave");
+            string id = Db.Scalar("select id from VoucherType where c_eid=@p0 and cDCCode='收' and cDCForm='记账凭证'", FrmMethod._CurrentExamID).ToString();
+            Assert.Equal(cash.ToString(), Db.Scalar("select DebitAccount1 from VoucherType where id=@p0", id));
+
+            frm = Ui.Show(new FrmVoucherTypeChange(id));
+            Assert.Equal("收款凭证", Ui.Get<TextBox>(frm, "txtName").Text);
+            Ui.Get<ComboBox>(frm, "cboCode3").SelectedValue = bank.ToString();
+            Ui.Click(frm, "btnSave");
+            Assert.Equal(bank.ToString(), Db.Scalar("select CreditAccount1 from VoucherType where id=@p0", id));
+            Assert.Equal(cash.ToString(), Db.Scalar("select DebitAccount1 from VoucherType where id=@p0", id));
+            Assert.Equal(1, Db.Count("VoucherType"));
+        }
+
+        [Fact]
+        public void EmployeeType_ListsLiveRowsOfThisExamAndDeletesSoftly()
+        {
+            string other = Db.NewExam();
+            DbObject.ExecSql("insert PersonType(cPersonTypeCode,cPersonTypeName,c_accid,c_eid) values('09','别的考试','001',@p0)", new SqlParameter("@p0", other));
+            string eid = Db.NewExam();
+            DbObject.ExecSql("insert PersonType(cPersonTypeCode,cPersonTypeName,c_accid,c_eid) values('01','管理人员','001',@p0)", new SqlParameter("@p0", eid));
+            DbObject.ExecSql("insert PersonType(cPersonTypeCode,cPersonTypeName,c_accid,c_eid,c_status) values('02','已删除','001',@p0,0)", new SqlParameter("@p0", eid));
+            DbObject.ExecSql("insert PersonType(cPersonTypeCode,cPersonTypeName,c_accid,c_eid) values('03','别的账套','002',@p0)", new SqlParameter("@p0", eid));
+
+            FrmEmployeeType frm = Ui.Show(new FrmEmployeeType());
+            DataGridView dgv = Ui.Get<DataGridView>(frm, "dgv");
+            Assert.Equal(new object[] { "管理人员" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cPersonTypeName"].Value));
+            Ui.Call(frm, "dgv_CellClick", new object[] { dgv, new DataGridViewCellEventArgs(1, 0) });
+            Ui.Click(frm, "btnDelete");
+            Assert.Equal(0, dgv.Rows.Count);
+            Assert.Equal(0, Convert.ToInt32(Db.Scalar("select c_status from PersonType where c_eid=@p0 and cPersonTypeCode='01'", eid)));
+            frm.Close();
+        }
+    }
+}
