@@ -20,7 +20,7 @@ namespace OperateExamSystem.Tests
         static Db()
         {
             // DbObject reads appconfig.ini from the current directory, as the program does.
-            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(Db).Assembly.Location);
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
         }
 
         /// <summary>Sets FrmMethod's current exam to a new id, account 001, and returns the id.</summary>
