@@ -196,7 +196,7 @@ namespace OperateExamSystem
             }
         }
 
-        private ToolStripButton NewButton(string name, string text, Image image, EventHandler click)
+        protected ToolStripButton NewButton(string name, string text, Image image, EventHandler click)
         {
             ToolStripButton btn = new ToolStripButton();
             btn.BackColor = Color.Transparent;

@@ -22,7 +22,7 @@ namespace OperateExamSystem
         {
             Text = "计提折旧";
             _Columns = new string[] { "cCardNum", "卡片编号", "cAssetName", "资产名称", "dblMonth", "本月折旧", "dblDepr", "累计折旧", "dblNet", "净值" };
-            btnAccrue = new ToolStripButton(" 计提", Properties.Resources.正确, btnAccrue_Click, "btnAccrue");
+            btnAccrue = NewButton("btnAccrue", " 计提", Properties.Resources.正确, btnAccrue_Click);
             toolStrip1.Items.Insert(0, btnAccrue);
         }
 

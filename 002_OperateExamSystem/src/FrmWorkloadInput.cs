@@ -18,15 +18,17 @@ namespace OperateExamSystem
             Text = "工作量录入";
             _Where = " and t.cDeprMethod='工作量法'";
             _Columns = new string[] { "cCardNum", "卡片编号", "cAssetName", "资产名称", "dblWorkTotal", "工作总量", "dblWorkSum", "累计工作量", "dblWork", "本月工作量" };
-            btnSave = new ToolStripButton(" 保存", Properties.Resources.正确, btnSave_Click, "btnSave");
+            btnSave = NewButton("btnSave", " 保存", Properties.Resources.正确, btnSave_Click);
             toolStrip1.Items.Insert(0, btnSave);
             dgv.ReadOnly = false;
-            dgv.ColumnAdded += dgv_ColumnAdded;
         }
 
-        private void dgv_ColumnAdded(object sender, DataGridViewColumnEventArgs e)
+        protected override DataTable GetList()
         {
-            e.Column.ReadOnly = e.Column.Name != "dblWork";
+            DataTable dt = base.GetList();
+            foreach (DataColumn column in dt.Columns)
+                column.ReadOnly = column.ColumnName != "dblWork";
+            return dt;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
