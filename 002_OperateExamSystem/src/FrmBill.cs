@@ -18,9 +18,9 @@ namespace OperateExamSystem
         private string _CurrentID;
 
         /// <summary>
-        /// 单据明细，即表格的数据源
+        /// 科目：i_id 与显示文本 cName
         /// </summary>
-        private DataTable _Lines;
+        private DataTable _Codes;
 
         private ToolStrip toolStrip1;
         private ToolStripButton btnSave;
@@ -77,15 +77,51 @@ namespace OperateExamSystem
             return cbo.SelectedValue ?? DBNull.Value;
         }
 
-        private object Sum()
+        /// <summary>
+        /// 明细行（不含新行）；有科目的才是单据的行
+        /// </summary>
+        private IEnumerable<DataGridViewRow> Lines()
         {
-            object sum = _Lines.Compute("sum(iAmount)", string.Empty);
-            return sum == DBNull.Value ? 0m : sum;
+            foreach (DataGridViewRow row in dgv.Rows)
+                if (!row.IsNewRow && row.Cells[0].Value != null) yield return row;
+        }
+
+        /// <summary>
+        /// 科目 i_id 与显示文本互查；表格的科目列以显示文本为值，因 Mono 的下拉单元格不按 ValueMember 转换
+        /// </summary>
+        private object Code(object value, string from, string to)
+        {
+            foreach (DataRow code in _Codes.Rows)
+                if (Convert.ToString(code[from]) == Convert.ToString(value)) return code[to];
+            return null;
+        }
+
+        /// <summary>
+        /// 行的金额；Mono 下输入的金额是文本
+        /// </summary>
+        private static decimal Amount(DataGridViewRow row)
+        {
+            string value = Convert.ToString(row.Cells[2].Value);
+            return value.Trim().Length == 0 ? 0m : Convert.ToDecimal(value);
+        }
+
+        private decimal Sum()
+        {
+            decimal sum = 0m;
+            foreach (DataGridViewRow row in Lines()) sum += Amount(row);
+            return sum;
         }
 
         private void ShowSum(object sender, EventArgs e)
         {
-            txtAmount.Text = string.Format("{0:N2}", Sum());
+            try
+            {
+                txtAmount.Text = string.Format("{0:N2}", Sum());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void FrmBill_Load(object sender, EventArgs e)
@@ -97,13 +133,13 @@ namespace OperateExamSystem
                 DataRow row = head.Rows.Count > 0 ? head.Rows[0] : head.NewRow();
                 // 应收单据的单位为客户，应付单据的单位为供应商
                 UnitFormType unit = _Type <= BillType.应收贷项 ? UnitFormType.客户 : UnitFormType.供应商;
-                DataTable codes = Archive("i_id,ccode+' '+ccode_name as cName", "code", " order by ccode");
+                _Codes = Archive("i_id,ccode+' '+ccode_name as cName", "code", " order by ccode");
                 Bind(cboUnit, Archive("id,cVenName", "Vendor", " and iType=@type order by cVenCode", new SqlParameter("@type", (int)unit)), row["iDwID"]);
                 Bind(cboDept, Archive("id,cDepName", "Department", " order by cDepCode"), row["iDepID"]);
                 Bind(cboPerson, Archive("id,cPersonName", "Person", " order by cPersonCode"), row["iPersonID"]);
-                Bind(cboCode, codes, row["iCodeID"]);
-                colCode.DataSource = codes.Copy();
-                colCode.ValueMember = "i_id";
+                Bind(cboCode, _Codes.Copy(), row["iCodeID"]);
+                colCode.DataSource = _Codes;
+                colCode.ValueMember = "cName";
                 colCode.DisplayMember = "cName";
                 if (head.Rows.Count > 0)
                 {
@@ -111,17 +147,16 @@ namespace OperateExamSystem
                     dtpDate.Value = Convert.ToDateTime(row["dVouchDate"]);
                     txtDigest.Text = Convert.ToString(row["cDigest"]);
                 }
-                _Lines = GetTable("select iCodeID,cDigest,iAmount from Ap_Vouchs where Auto_ID=@id order by id", new SqlParameter("@id", id.Value));
-                _Lines.RowChanged += ShowSum;
-                _Lines.RowDeleted += ShowSum;
-                dgv.DataSource = _Lines;
+                foreach (DataRow line in GetTable("select iCodeID,cDigest,iAmount from Ap_Vouchs where Auto_ID=@id order by id", new SqlParameter("@id", id.Value)).Rows)
+                    dgv.Rows.Add(Code(line["iCodeID"], "i_id", "cName"), line["cDigest"], line["iAmount"]);
                 ShowSum(null, null);
-                if (row["iPZID"] != DBNull.Value)
+                // 已生成凭证的单据只读；新行在科目列有数据源后才加（Mono 不把列的数据源给已有的新行）
+                bool locked = row["iPZID"] != DBNull.Value;
+                dgv.AllowUserToAddRows = !locked;
+                if (locked)
                 {
-                    // 已生成凭证，只读
                     pnlHead.Enabled = false;
                     dgv.ReadOnly = true;
-                    dgv.AllowUserToAddRows = false;
                     dgv.AllowUserToDeleteRows = false;
                     btnSave.Enabled = false;
                 }
@@ -137,13 +172,13 @@ namespace OperateExamSystem
             try
             {
                 dgv.EndEdit();
-                BindingContext[_Lines].EndCurrentEdit();
                 using (SqlConnection conn = new SqlConnection(DbObject._ConnectionString))
                 {
                     conn.Open();
                     SqlTransaction trans = conn.BeginTransaction();
                     try
                     {
+                        string id = _CurrentID;
                         List<SqlParameter> pars = new List<SqlParameter>();
                         pars.Add(new SqlParameter("@no", txtVouchID.Text.Trim()));
                         pars.Add(new SqlParameter("@date", dtpDate.Value.Date));
@@ -153,7 +188,7 @@ namespace OperateExamSystem
                         pars.Add(new SqlParameter("@code", Value(cboCode)));
                         pars.Add(new SqlParameter("@digest", txtDigest.Text.Trim()));
                         pars.Add(new SqlParameter("@amount", Sum()));
-                        if (string.IsNullOrEmpty(_CurrentID))
+                        if (string.IsNullOrEmpty(id))
                         {
                             pars.Add(new SqlParameter("@type", (int)_Type));
                             pars.Add(new SqlParameter("@accid", _CurrentAccountID));
@@ -163,22 +198,22 @@ namespace OperateExamSystem
                             SqlCommand cmd = new SqlCommand("select max(Auto_ID) from AP_Vouch where c_eid=@eid and c_accid=@accid", conn, trans);
                             cmd.Parameters.AddWithValue("@eid", _CurrentExamID);
                             cmd.Parameters.AddWithValue("@accid", _CurrentAccountID);
-                            _CurrentID = Convert.ToString(cmd.ExecuteScalar());
+                            id = Convert.ToString(cmd.ExecuteScalar());
                         }
                         else
                         {
-                            pars.Add(new SqlParameter("@id", _CurrentID));
+                            pars.Add(new SqlParameter("@id", id));
                             DbObject.ExecSql(conn, trans, @"update AP_Vouch set cVouchID=@no,dVouchDate=@date,iDwID=@unit,iDepID=@dept,iPersonID=@person,
                                 iCodeID=@code,cDigest=@digest,iAmount=@amount where Auto_ID=@id", pars.ToArray());
-                            DbObject.ExecSql(conn, trans, "delete Ap_Vouchs where Auto_ID=@id", new SqlParameter("@id", _CurrentID));
+                            DbObject.ExecSql(conn, trans, "delete Ap_Vouchs where Auto_ID=@id", new SqlParameter("@id", id));
                         }
-                        foreach (DataRow line in _Lines.Select())
+                        foreach (DataGridViewRow line in Lines())
                         {
                             DbObject.ExecSql(conn, trans, "insert Ap_Vouchs(Auto_ID,iCodeID,cDigest,iAmount,c_accid,c_eid) values(@id,@code,@digest,@amount,@accid,@eid)",
-                                new SqlParameter("@id", _CurrentID),
-                                new SqlParameter("@code", line["iCodeID"]),
-                                new SqlParameter("@digest", line["cDigest"]),
-                                new SqlParameter("@amount", line["iAmount"]),
+                                new SqlParameter("@id", id),
+                                new SqlParameter("@code", Code(line.Cells[0].Value, "cName", "i_id")),
+                                new SqlParameter("@digest", line.Cells[1].Value ?? string.Empty),
+                                new SqlParameter("@amount", Amount(line)),
                                 new SqlParameter("@accid", _CurrentAccountID),
                                 new SqlParameter("@eid", _CurrentExamID));
                         }
@@ -289,24 +324,21 @@ namespace OperateExamSystem
             AddField(6, "摘要", txtDigest);
             AddField(7, "金额", txtAmount);
 
-            colCode.DataPropertyName = "iCodeID";
             colCode.HeaderText = "科目";
             colCode.Name = "colCode";
             colCode.FillWeight = 40;
-            colDigest.DataPropertyName = "cDigest";
             colDigest.HeaderText = "摘要";
             colDigest.Name = "colDigest";
             colDigest.FillWeight = 40;
-            colAmount.DataPropertyName = "iAmount";
             colAmount.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             colAmount.DefaultCellStyle.Format = "N2";
             colAmount.HeaderText = "金额";
             colAmount.Name = "colAmount";
             colAmount.FillWeight = 20;
 
+            dgv.AllowUserToAddRows = false;
             dgv.AllowUserToResizeRows = false;
             dgv.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            dgv.AutoGenerateColumns = false;
             dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             dgv.BackgroundColor = Color.White;
             dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -316,6 +348,8 @@ namespace OperateExamSystem
             dgv.RowTemplate.Height = 23;
             dgv.Size = new Size(553, 201);
             dgv.TabIndex = 2;
+            dgv.CellValueChanged += ShowSum;
+            dgv.RowsRemoved += ShowSum;
 
             AutoScaleDimensions = new SizeF(6F, 12F);
             AutoScaleMode = AutoScaleMode.Font;

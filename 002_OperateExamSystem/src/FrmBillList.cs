@@ -30,6 +30,7 @@ namespace OperateExamSystem
             _Unvouched = unvouched;
             btnModify.Visible = false;
             btnAdd.Visible = false;
+            dgv.ColumnAdded += (sender, e) => { if (e.Column.Name == "iAmount") e.Column.DefaultCellStyle.Format = "N2"; };
         }
 
         protected override DataTable GetList()
@@ -40,7 +41,7 @@ namespace OperateExamSystem
                 where a.c_accid=@accid and a.c_eid=@eid and a.iType in (@t1,@t2)" + (_Unvouched ? " and a.iPZID is null" : string.Empty) + " order by a.Auto_ID",
                 new SqlParameter("@accid", _CurrentAccountID), new SqlParameter("@eid", _CurrentExamID),
                 new SqlParameter("@t1", (int)_Side * 2 - 1), new SqlParameter("@t2", (int)_Side * 2)).Tables[0];
-            dt.Columns.Add("cType").SetOrdinal(2);
+            dt.Columns.Add("cType").SetOrdinal(3);
             foreach (DataRow row in dt.Rows) row["cType"] = ((BillType)Convert.ToInt32(row["iType"])).ToString();
             return dt;
         }

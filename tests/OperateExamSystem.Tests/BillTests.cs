@@ -35,9 +35,10 @@ namespace OperateExamSystem.Tests
             Ui.SetText(frm, "txtVouchID", "B1");
             Ui.Get<ComboBox>(frm, "cboUnit").SelectedValue = unit;
             Ui.Get<ComboBox>(frm, "cboCode").SelectedValue = code;
-            DataTable grid = (DataTable)Ui.Get<DataGridView>(frm, "dgv").DataSource;
-            foreach (DataRow row in grid.Select()) row.Delete();
-            foreach (object[] line in lines) grid.Rows.Add(line);
+            DataGridView grid = Ui.Get<DataGridView>(frm, "dgv");
+            grid.Rows.Clear();
+            DataTable codes = (DataTable)((DataGridViewComboBoxColumn)grid.Columns[0]).DataSource;
+            foreach (object[] line in lines) grid.Rows.Add(codes.Select("i_id=" + line[0])[0]["cName"], line[1], line[2]);
             Ui.Click(frm, "btnSave");
         }
 
@@ -61,7 +62,8 @@ namespace OperateExamSystem.Tests
         public void ReceivableDebitBillSavesItsLinesAndIsListedOnItsSideOnly()
         {
             Db.NewExam();
-            int customer = Unit(UnitFormType.客户), supplier = Unit(UnitFormType.供应商), ar = Code("1122"), sale = Code("6001"), tax = Code("2221");
+            int customer = Unit(UnitFormType.客户), ar = Code("1122"), sale = Code("6001"), tax = Code("2221");
+            Unit(UnitFormType.供应商);
             FrmBill frm = Ui.Show(new FrmBill(BillType.应收借项, string.Empty));
             Assert.Equal("应收借项", frm.Text);
             Assert.Equal(new[] { customer }, ((DataTable)Ui.Get<ComboBox>(frm, "cboUnit").DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["id"])));
@@ -71,7 +73,7 @@ namespace OperateExamSystem.Tests
             Assert.Equal(117m, Db.Scalar("select iAmount from AP_Vouch where c_eid=@p0 and iType=1 and iDwID=@p1 and iCodeID=@p2", FrmMethod._CurrentExamID, customer, ar));
             Assert.Equal(2, Db.Count("Ap_Vouchs"));
             DataTable list = Grid(Ui.Show(new FrmBillList(BillListType.应收)));
-            Assert.Equal("B1|应收借项|应收|117", string.Join("|", list.Rows[0]["cVouchID"], list.Rows[0]["cType"], list.Rows[0]["cVenName"], Convert.ToInt32(list.Rows[0]["iAmount"])));
+            Assert.Equal("B1|应收借项|客户|117", string.Join("|", list.Rows[0]["cVouchID"], list.Rows[0]["cType"], list.Rows[0]["cVenName"], Convert.ToInt32(list.Rows[0]["iAmount"])));
             Assert.Equal(1, list.Rows.Count);
             Assert.Equal(0, Grid(Ui.Show(new FrmBillList(BillListType.应付))).Rows.Count);
         }
