@@ -55,8 +55,8 @@ namespace OperateExamSystem
                     new SqlParameter("@tbl", cboTable.SelectedValue)).Tables[0];
                 DataTable data = new DataTable();
                 data.Columns.Add("id", typeof(int));
-                data.Columns.Add("职员编码");
-                data.Columns.Add("职员姓名");
+                data.Columns.Add("职员编码").ReadOnly = true;
+                data.Columns.Add("职员姓名").ReadOnly = true;
                 string pay = "0", deduct = "0";
                 foreach (DataRow item in _Items.Rows)
                 {
@@ -198,6 +198,7 @@ namespace OperateExamSystem
             dgv.AllowUserToDeleteRows = false;
             dgv.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             dgv.BackgroundColor = Color.White;
+            dgv.DefaultCellStyle.Format = "0.00";
             dgv.Location = new Point(12, 78);
             dgv.Name = "dgv";
             dgv.RowHeadersWidth = 24;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -17,9 +18,15 @@ namespace OperateExamSystem
         /// </summary>
         private string _TblID;
 
+        /// <summary>
+        /// 项目类型名称，下标即 iItemType；未选类型为其他
+        /// </summary>
+        private static readonly string[] _Types = { "其他", "增项", "减项" };
+
         private ToolStripButton btnSave;
         private Label label1;
         private DataGridView dgvItem;
+        private DataGridViewTextBoxColumn colID;
         private DataGridViewTextBoxColumn colName;
         private DataGridViewComboBoxColumn colType;
         private DataGridViewTextBoxColumn colFormula;
@@ -36,10 +43,19 @@ namespace OperateExamSystem
         /// </summary>
         private void LoadItems()
         {
+            dgvItem.Rows.Clear();
+            if (_TblID == null) return;
             DataTable items = DbObject.GetDataSetEx("select i.id,i.cItemName,i.iItemType,f.cFormula from WA_GZItem i left join WA_formula f on f.iItemID=i.id where i.iTblID=@tbl order by i.id",
-                new SqlParameter("@tbl", _TblID ?? "0")).Tables[0];
-            items.Columns["iItemType"].DefaultValue = 1;
-            dgvItem.DataSource = items;
+                new SqlParameter("@tbl", _TblID)).Tables[0];
+            foreach (DataRow row in items.Rows)
+                dgvItem.Rows.Add(row["id"], row["cItemName"], _Types[(int)row["iItemType"]], row["cFormula"]);
+        }
+
+        private static SqlCommand Command(SqlConnection conn, SqlTransaction trans, string sql, params SqlParameter[] parameters)
+        {
+            SqlCommand cmd = new SqlCommand(sql, conn, trans);
+            cmd.Parameters.AddRange(parameters);
+            return cmd;
         }
 
         private void dgv_SelectionChanged(object sender, EventArgs e)
@@ -55,42 +71,48 @@ namespace OperateExamSystem
             }
         }
 
+        /// <summary>
+        /// 在一个事务中保存项目：名称为空或已从网格删除的项目删除，其余修改或新增，公式随之重写
+        /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
             try
             {
                 if (_TblID == null) return;
                 dgvItem.EndEdit();
-                dgvItem.BindingContext[dgvItem.DataSource].EndCurrentEdit();
-                DataTable items = (DataTable)dgvItem.DataSource;
+                List<string> kept = new List<string>();
+                foreach (DataGridViewRow row in dgvItem.Rows)
+                    if (!row.IsNewRow && row.Cells["colID"].Value != null && Convert.ToString(row.Cells["colName"].Value).Trim() != string.Empty)
+                        kept.Add(row.Cells["colID"].Value.ToString());
                 using (SqlConnection conn = new SqlConnection(DbObject._ConnectionString))
                 {
                     conn.Open();
                     SqlTransaction trans = conn.BeginTransaction();
-                    foreach (DataRow row in items.Rows)
+                    DbObject.ExecSql(conn, trans, "delete WA_formula where iItemID in (select id from WA_GZItem where iTblID=@tbl)", new SqlParameter("@tbl", _TblID));
+                    DataTable old = new DataTable();
+                    new SqlDataAdapter(Command(conn, trans, "select id from WA_GZItem where iTblID=@tbl", new SqlParameter("@tbl", _TblID))).Fill(old);
+                    foreach (DataRow row in old.Rows)
+                        if (!kept.Contains(row["id"].ToString()))
+                            DbObject.ExecSql(conn, trans, "delete WA_GZItem where id=@id", new SqlParameter("@id", row["id"]));
+                    foreach (DataGridViewRow row in dgvItem.Rows)
                     {
-                        // 网格的空白新行不保存
-                        if (row.RowState == DataRowState.Unchanged || row.RowState == DataRowState.Added && row["cItemName"].ToString().Trim() == string.Empty) continue;
-                        object id = row["id", row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current];
-                        if (row.RowState == DataRowState.Added)
+                        string name = Convert.ToString(row.Cells["colName"].Value).Trim();
+                        string formula = Convert.ToString(row.Cells["colFormula"].Value).Trim();
+                        object id = row.Cells["colID"].Value;
+                        if (row.IsNewRow || name == string.Empty) continue;
+                        SqlParameter[] pars = { new SqlParameter("@name", name), new SqlParameter("@type", Math.Max(Array.IndexOf(_Types, row.Cells["colType"].Value), 0)),
+                            new SqlParameter("@tbl", _TblID), new SqlParameter("@accid", _CurrentAccountID), new SqlParameter("@eid", _CurrentExamID) };
+                        if (id == null)
                         {
-                            DbObject.ExecSql(conn, trans, "insert WA_GZItem(iTblID,cItemName,iItemType,c_accid,c_eid) values(@tbl,@name,@type,@accid,@eid)",
-                                new SqlParameter("@tbl", _TblID), new SqlParameter("@name", row["cItemName"]), new SqlParameter("@type", row["iItemType"]),
-                                new SqlParameter("@accid", _CurrentAccountID), new SqlParameter("@eid", _CurrentExamID));
-                            id = new SqlCommand("select max(id) from WA_GZItem where c_eid=@eid and c_accid=@accid", conn, trans)
-                            {
-                                Parameters = { new SqlParameter("@eid", _CurrentExamID), new SqlParameter("@accid", _CurrentAccountID) }
-                            }.ExecuteScalar();
+                            DbObject.ExecSql(conn, trans, "insert WA_GZItem(iTblID,cItemName,iItemType,c_accid,c_eid) values(@tbl,@name,@type,@accid,@eid)", pars);
+                            id = Command(conn, trans, "select max(id) from WA_GZItem where c_eid=@eid and c_accid=@accid",
+                                new SqlParameter("@eid", _CurrentExamID), new SqlParameter("@accid", _CurrentAccountID)).ExecuteScalar();
                         }
-                        else if (row.RowState == DataRowState.Modified)
-                            DbObject.ExecSql(conn, trans, "update WA_GZItem set cItemName=@name,iItemType=@type where id=@id",
-                                new SqlParameter("@name", row["cItemName"]), new SqlParameter("@type", row["iItemType"]), new SqlParameter("@id", id));
                         else
-                            DbObject.ExecSql(conn, trans, "delete WA_GZItem where id=@id", new SqlParameter("@id", id));
-                        DbObject.ExecSql(conn, trans, "delete WA_formula where iItemID=@id", new SqlParameter("@id", id));
-                        if (row.RowState != DataRowState.Deleted && row["cFormula"].ToString().Trim() != string.Empty)
+                            DbObject.ExecSql(conn, trans, "update WA_GZItem set cItemName=@name,iItemType=@type where id=@id", pars[0], pars[1], new SqlParameter("@id", id));
+                        if (formula != string.Empty)
                             DbObject.ExecSql(conn, trans, "insert WA_formula(iItemID,cFormula,c_accid,c_eid) values(@id,@formula,@accid,@eid)",
-                                new SqlParameter("@id", id), new SqlParameter("@formula", row["cFormula"].ToString().Trim()),
+                                new SqlParameter("@id", id), new SqlParameter("@formula", formula),
                                 new SqlParameter("@accid", _CurrentAccountID), new SqlParameter("@eid", _CurrentExamID));
                     }
                     trans.Commit();
@@ -108,6 +130,7 @@ namespace OperateExamSystem
             btnSave = new ToolStripButton();
             label1 = new Label();
             dgvItem = new DataGridView();
+            colID = new DataGridViewTextBoxColumn();
             colName = new DataGridViewTextBoxColumn();
             colType = new DataGridViewComboBoxColumn();
             colFormula = new DataGridViewTextBoxColumn();
@@ -132,24 +155,20 @@ namespace OperateExamSystem
             label1.Name = "label1";
             label1.Text = "工资项目：";
 
-            colName.DataPropertyName = "cItemName";
+            colID.Name = "colID";
+            colID.Visible = false;
             colName.HeaderText = "项目名称";
             colName.Name = "colName";
-            colType.DataPropertyName = "iItemType";
-            colType.DataSource = new[] { new { v = 1, t = "增项" }, new { v = 2, t = "减项" }, new { v = 0, t = "其他" } };
-            colType.DisplayMember = "t";
             colType.HeaderText = "类型";
+            colType.Items.AddRange(_Types);
             colType.Name = "colType";
-            colType.ValueMember = "v";
-            colFormula.DataPropertyName = "cFormula";
             colFormula.HeaderText = "公式";
             colFormula.Name = "colFormula";
 
             dgvItem.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            dgvItem.AutoGenerateColumns = false;
             dgvItem.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             dgvItem.BackgroundColor = Color.White;
-            dgvItem.Columns.AddRange(new DataGridViewColumn[] { colName, colType, colFormula });
+            dgvItem.Columns.AddRange(new DataGridViewColumn[] { colID, colName, colType, colFormula });
             dgvItem.Location = new Point(12, 256);
             dgvItem.Name = "dgvItem";
             dgvItem.RowHeadersWidth = 24;

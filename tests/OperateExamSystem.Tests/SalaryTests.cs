@@ -9,7 +9,7 @@ namespace OperateExamSystem.Tests
     public class SalaryTests
     {
         /// <summary>Adds table 01 in 工资表目录, selects it and types the items { 名称, 类型, 公式 } into its item grid, then 保存.</summary>
-        static FrmSalaryList MakeTable(params object[][] items)
+        static FrmSalaryList MakeTable(params string[][] items)
         {
             FrmSalaryList list = Ui.Show(new FrmSalaryList());
             Ui.Click(list, "btnAdd", dlg =>
@@ -19,8 +19,7 @@ namespace OperateExamSystem.Tests
                 Ui.Click(dlg, "btnSave");
             });
             Ui.Get<DataGridView>(list, "dgv").Rows[0].Selected = true;
-            DataTable grid = (DataTable)Ui.Get<DataGridView>(list, "dgvItem").DataSource;
-            foreach (object[] item in items) grid.Rows.Add(null, item[0], item[1], item[2]);
+            foreach (string[] item in items) Ui.Get<DataGridView>(list, "dgvItem").Rows.Add(null, item[0], item[1], item[2]);
             Ui.Click(list, "btnSave");
             return list;
         }
@@ -41,7 +40,7 @@ namespace OperateExamSystem.Tests
         {
             Db.NewExam();
             Person("001");
-            MakeTable(new object[] { "基本工资", 1, null }, new object[] { "奖金", 1, "[基本工资]*0.1" }, new object[] { "扣款", 2, "" }).Close();
+            MakeTable(new[] { "基本工资", "增项", "" }, new[] { "奖金", "增项", "[基本工资]*0.1" }, new[] { "扣款", "减项", "" }).Close();
             Assert.Equal(3, Db.Count("WA_GZItem"));
             Assert.Equal("[基本工资]*0.1", Db.Scalar("select cFormula from WA_formula where c_eid=@p0", FrmMethod._CurrentExamID));
 
@@ -67,16 +66,16 @@ namespace OperateExamSystem.Tests
         public void SalaryListSavesItemChangesAndDeletionsInPlace()
         {
             Db.NewExam();
-            FrmSalaryList list = MakeTable(new object[] { "基本工资", 1, null }, new object[] { "奖金", 1, "[基本工资]*0.1" });
-            DataTable grid = (DataTable)Ui.Get<DataGridView>(list, "dgvItem").DataSource;
-            grid.Rows[0]["cItemName"] = "岗位工资";
-            grid.Rows[1]["cFormula"] = DBNull.Value;
-            grid.Rows[1]["iItemType"] = 0;
+            FrmSalaryList list = MakeTable(new[] { "基本工资", "增项", "" }, new[] { "奖金", "增项", "[基本工资]*0.1" });
+            DataGridView grid = Ui.Get<DataGridView>(list, "dgvItem");
+            grid["colName", 0].Value = "岗位工资";
+            grid["colFormula", 1].Value = null;
+            grid["colType", 1].Value = "其他";
             Ui.Click(list, "btnSave");
             Assert.Equal(0, Db.Count("WA_formula"));
             Assert.Equal(1, Db.Count("WA_GZItem", "cItemName='岗位工资' and iItemType=1"));
             Assert.Equal(1, Db.Count("WA_GZItem", "cItemName='奖金' and iItemType=0"));
-            ((DataTable)Ui.Get<DataGridView>(list, "dgvItem").DataSource).Rows[0].Delete();
+            grid.Rows.RemoveAt(0);
             Ui.Click(list, "btnSave");
             list.Close();
             Assert.Equal(1, Db.Count("WA_GZItem"));
