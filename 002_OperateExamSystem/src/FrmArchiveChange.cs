@@ -14,6 +14,7 @@ namespace OperateExamSystem
     public class FrmArchiveChange : FrmMethod
     {
         private string _Table;
+        private string _KeyColumn;
         private string _CurrentID;
         private string _TypeColumn;
         private int _TypeValue;
@@ -23,11 +24,12 @@ namespace OperateExamSystem
         private Button btnSave;
         private Button btnCancel;
 
-        public FrmArchiveChange(string table, string caption, string id, string typeColumn, int typeValue, params string[] columns)
+        public FrmArchiveChange(string table, string key, string caption, string id, string typeColumn, int typeValue, params string[] columns)
         {
             try
             {
                 _Table = table;
+                _KeyColumn = key;
                 _CurrentID = id;
                 _TypeColumn = typeColumn;
                 _TypeValue = typeValue;
@@ -35,7 +37,7 @@ namespace OperateExamSystem
                 string cols = columns[0];
                 for (int i = 2; i < columns.Length; i += 2) cols += "," + columns[i];
                 // 新增时查不到行，但仍可得到各列的类型
-                _Row = DbObject.GetDataSetEx(string.Format("select {0} from {1} where id=@id", cols, table),
+                _Row = DbObject.GetDataSetEx(string.Format("select {0} from {1} where {2}=@id", cols, table, key),
                     new SqlParameter("@id", string.IsNullOrEmpty(id) ? "0" : id)).Tables[0];
                 InitializeComponent();
                 Text = caption;
@@ -92,7 +94,7 @@ namespace OperateExamSystem
                 else
                 {
                     pars.Add(new SqlParameter("@id", _CurrentID));
-                    DbObject.ExecSql(string.Format("update {0} set {1} where id=@id", _Table, sets.TrimEnd(',')), pars.ToArray());
+                    DbObject.ExecSql(string.Format("update {0} set {1} where {2}=@id", _Table, sets.TrimEnd(','), _KeyColumn), pars.ToArray());
                 }
                 Close();
             }

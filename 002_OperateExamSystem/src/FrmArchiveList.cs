@@ -14,9 +14,10 @@ namespace OperateExamSystem
     public class FrmArchiveList : FrmMethod
     {
         /// <summary>
-        /// 表名、列（列名与列标题交替）、可选的类型列及其值（筛选并在新增时写入）
+        /// 表名、主键列、列（列名与列标题交替）、可选的类型列及其值（筛选并在新增时写入）
         /// </summary>
         protected string _Table;
+        protected string _KeyColumn = "id";
         protected string[] _Columns;
         protected string _TypeColumn;
         protected int _TypeValue;
@@ -48,7 +49,7 @@ namespace OperateExamSystem
         /// </summary>
         protected virtual DataTable GetList()
         {
-            string cols = "id";
+            string cols = _KeyColumn + " as id";
             for (int i = 0; i < _Columns.Length; i += 2) cols += "," + _Columns[i];
             string sql = string.Format("select {0} from {1} where c_accid=@accid and c_eid=@eid and c_status=1", cols, _Table);
             if (_TypeColumn == null)
@@ -62,7 +63,7 @@ namespace OperateExamSystem
         /// </summary>
         protected virtual void OpenChange(string id)
         {
-            FrmArchiveChange objFrm = new FrmArchiveChange(_Table, Text, id, _TypeColumn, _TypeValue, _Columns);
+            FrmArchiveChange objFrm = new FrmArchiveChange(_Table, _KeyColumn, Text, id, _TypeColumn, _TypeValue, _Columns);
             objFrm.ShowDialog();
         }
 
@@ -71,7 +72,7 @@ namespace OperateExamSystem
         /// </summary>
         protected virtual void DeleteRow(string id)
         {
-            DbObject.ExecSql(string.Format("update {0} set c_status=0 where id=@id", _Table), new SqlParameter("@id", id));
+            DbObject.ExecSql(string.Format("update {0} set c_status=0 where {1}=@id", _Table, _KeyColumn), new SqlParameter("@id", id));
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace OperateExamSystem
         }
 
         public FrmEmployeeTypeChange(string id)
-            : base("PersonType", "职员类型", id, null, 0,
+            : base("PersonType", "id", "职员类型", id, null, 0,
                 "cPersonTypeCode", "职员类型编码", "cPersonTypeName", "职员类型名称")
         {
         }

@@ -55,6 +55,8 @@ namespace OperateExamSystem.Tests
         {
             FrmVoucher frm = Ui.Show(new FrmVoucher());
             DataGridView dgv = Ui.Get<DataGridView>(frm, "dgvVcInfo");
+            // The cells are set without editing them; keep the save's EndEdit off them.
+            dgv.CurrentCell = dgv["c_title", 7];
             for (int i = 0; i < lines.Length / 3; i++)
             {
                 dgv["c_title", i].Value = "提现";
@@ -80,7 +82,7 @@ namespace OperateExamSystem.Tests
             FrmVoucher frm = FillVoucher(cash, "500", null, bank, null, "500");
             Ui.Get<DataGridView>(frm, "dgvVcInfo")["c_dept", 0].Value = "7";
             Ui.Click(frm, "btnSave");
-            Assert.True(frm.IsDisposed);
+            Assert.True(frm.IsDisposed, string.Join(" / ", Ui.Messages));
             object vid = Db.Scalar("select i_id from GL_accvouch where c_eid=@p0 and ino_id=1 and cbill='考生一' and csign='记'", FrmMethod._CurrentExamID);
             Assert.Equal(500m, Db.Scalar("select md from GL_accvouchDtl where i_id=@p0 and ccode=@p1", vid, cash));
             Assert.Equal(500m, Db.Scalar("select mc from GL_accvouchDtl where i_id=@p0 and ccode=@p1", vid, bank));
@@ -154,6 +156,7 @@ namespace OperateExamSystem.Tests
             FrmEmployeeType frm = Ui.Show(new FrmEmployeeType());
             DataGridView dgv = Ui.Get<DataGridView>(frm, "dgv");
             Assert.Equal(new object[] { "管理人员" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cPersonTypeName"].Value));
+            dgv.Rows[0].Selected = true;
             Ui.Call(frm, "dgv_CellClick", new object[] { dgv, new DataGridViewCellEventArgs(1, 0) });
             Ui.Click(frm, "btnDelete");
             Assert.Equal(0, dgv.Rows.Count);

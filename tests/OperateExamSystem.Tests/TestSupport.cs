@@ -53,13 +53,13 @@ namespace OperateExamSystem.Tests
     {
         public static readonly List<string> Messages = new List<string>();
         public static DialogResult Answer = DialogResult.Yes;
+        static readonly HashSet<Form> seen = new HashSet<Form>();
         static readonly Type MessageBoxForm = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
 
         /// <summary>Runs act; each modal form it opens goes to the next of onDialog in turn.</summary>
         public static void Run(Action act, params Action<Form>[] onDialog)
         {
             var pending = new Queue<Action<Form>>(onDialog);
-            var seen = new HashSet<Form>();
             Exception failure = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -76,7 +76,9 @@ namespace OperateExamSystem.Tests
                         try
                         {
                             if (pending.Count == 0) throw new InvalidOperationException("unexpected dialog " + f.GetType().Name);
-                            pending.Dequeue()(f);
+                            Action<Form> handle = pending.Dequeue();
+                            // Mono doesn't re-enter a busy timer: a fresh one answers what the handler opens.
+                            Run(() => handle(f));
                         }
                         catch (Exception ex)
                         {
@@ -95,8 +97,7 @@ namespace OperateExamSystem.Tests
         /// <summary>Shows a window and lets its Load run.</summary>
         public static T Show<T>(T frm) where T : Form
         {
-            frm.Show();
-            Application.DoEvents();
+            Run(() => { frm.Show(); Application.DoEvents(); });
             return frm;
         }
 
