@@ -24,11 +24,6 @@ namespace OperateExamSystem.Tests
             return list;
         }
 
-        static void Person(string code)
-        {
-            Db.Scalar("insert Person(cPersonCode,cPersonName,c_accid,c_eid) values(@p0,@p1,'001',@p2)", code, "职员" + code, FrmMethod._CurrentExamID);
-        }
-
         static DataGridView Input(out FrmSalaryInput frm)
         {
             frm = Ui.Show(new FrmSalaryInput());
@@ -39,7 +34,7 @@ namespace OperateExamSystem.Tests
         public void SalaryInputComputesFormulaAndTotals_SavesReplacingTheTablesRows()
         {
             Db.NewExam();
-            Person("001");
+            Db.Scalar("insert Person(cPersonCode,cPersonName,c_accid,c_eid) values('001','张三','001',@p0)", FrmMethod._CurrentExamID);
             MakeTable(new[] { "基本工资", "增项", "" }, new[] { "奖金", "增项", "[基本工资]*0.1" }, new[] { "扣款", "减项", "" }).Close();
             Assert.Equal(3, Db.Count("WA_GZItem"));
             Assert.Equal("[基本工资]*0.1", Db.Scalar("select cFormula from WA_formula where c_eid=@p0", FrmMethod._CurrentExamID));
