@@ -6,9 +6,25 @@ using System.Reflection;
 using System.Windows.Forms;
 using OESLibrary;
 using OperateExamSystem;
+using Xunit.Sdk;
+
+[assembly: OperateExamSystem.Tests.DisposeWindows]
 
 namespace OperateExamSystem.Tests
 {
+    /// <summary>
+    /// Disposes the windows and dialogs a test left behind while Mono's UI still stands; left to
+    /// the finalizers, an owned form's Dispose fails as the test domain unloads.
+    /// </summary>
+    public class DisposeWindowsAttribute : BeforeAfterTestAttribute
+    {
+        public override void After(MethodInfo methodUnderTest)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Concat(Ui.Seen).ToList()) f.Dispose();
+            Ui.Seen.Clear();
+        }
+    }
+
     /// <summary>
     /// The tests run against the SQL Server stand-in named in the output folder's appconfig.ini;
     /// each test works in an exam id of its own, so their rows never meet.
@@ -53,7 +69,7 @@ namespace OperateExamSystem.Tests
     {
         public static readonly List<string> Messages = new List<string>();
         public static DialogResult Answer = DialogResult.Yes;
-        static readonly HashSet<Form> seen = new HashSet<Form>();
+        internal static readonly HashSet<Form> Seen = new HashSet<Form>();
         static readonly Type MessageBoxForm = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
 
         /// <summary>Runs act; each modal form it opens goes to the next of onDialog in turn.</summary>
@@ -71,7 +87,7 @@ namespace OperateExamSystem.Tests
                         Messages.Add((string)MessageBoxForm.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                         f.DialogResult = Answer;
                     }
-                    else if (f.Modal && seen.Add(f))
+                    else if (f.Modal && Seen.Add(f))
                     {
                         try
                         {
