@@ -6,9 +6,25 @@ using System.Reflection;
 using System.Windows.Forms;
 using OESLibrary;
 using OperateExamSystem;
+using Xunit.Sdk;
+
+[assembly: OperateExamSystem.Tests.DisposeWindows]
 
 namespace OperateExamSystem.Tests
 {
+    /// <summary>
+    /// Disposes the windows and dialogs a test left behind while Mono's UI still stands; left to
+    /// the finalizers, an owned form's Dispose fails as the test domain unloads.
+    /// </summary>
+    public class DisposeWindowsAttribute : BeforeAfterTestAttribute
+    {
+        public override void After(MethodInfo methodUnderTest)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Concat(Ui.Seen).ToList()) f.Dispose();
+            Ui.Seen.Clear();
+        }
+    }
+
     /// <summary>
     /// The tests run against the SQL Server stand-in named in the output folder's appconfig.ini;
     /// each test works in an exam id of its own, so their rows never meet.
@@ -53,13 +69,13 @@ namespace OperateExamSystem.Tests
     {
         public static readonly List<string> Messages = new List<string>();
         public static DialogResult Answer = DialogResult.Yes;
+        internal static readonly HashSet<Form> Seen = new HashSet<Form>();
         static readonly Type MessageBoxForm = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
 
         /// <summary>Runs act; each modal form it opens goes to the next of onDialog in turn.</summary>
         public static void Run(Action act, params Action<Form>[] onDialog)
         {
             var pending = new Queue<Action<Form>>(onDialog);
-            var seen = new HashSet<Form>();
             Exception failure = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -71,12 +87,14 @@ namespace OperateExamSystem.Tests
                         Messages.Add((string)MessageBoxForm.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                         f.DialogResult = Answer;
                     }
-                    else if (f.Modal && seen.Add(f))
+                    else if (f.Modal && Seen.Add(f))
                     {
                         try
                         {
                             if (pending.Count == 0) throw new InvalidOperationException("unexpected dialog " + f.GetType().Name);
-                            pending.Dequeue()(f);
+                            Action<Form> handle = pending.Dequeue();
+                            // Mono doesn't re-enter a busy timer: a fresh one answers what the handler opens.
+                            Run(() => handle(f));
                         }
                         catch (Exception ex)
                         {
@@ -95,8 +113,7 @@ namespace OperateExamSystem.Tests
         /// <summary>Shows a window and lets its Load run.</summary>
         public static T Show<T>(T frm) where T : Form
         {
-            frm.Show();
-            Application.DoEvents();
+            Run(() => { frm.Show(); Application.DoEvents(); });
             return frm;
         }
 
