@@ -20,6 +20,7 @@ namespace OperateExamSystem
                 "dblValue", "原值", "dblDepr", "累计折旧", "dblNet", "净值")
         {
             btnModify.Visible = btnAdd.Visible = btnDelete.Visible = false;
+            dgv.DefaultCellStyle.Format = "N2";
         }
 
         protected override DataTable GetList()

@@ -16,6 +16,7 @@ namespace OperateExamSystem
                 "dChangeDate", "日期", "dblValue", "金额", "cReason", "原因")
         {
             btnAdd.Visible = btnDelete.Visible = false;
+            dgv.ColumnAdded += (sender, e) => { if (e.Column.Name == "dblValue") e.Column.DefaultCellStyle.Format = "N2"; };
         }
 
         protected override DataTable GetList()
