@@ -981,7 +981,6 @@ namespace OperateExamSystem
             // 
             // 工作量录入RToolStripMenuItem
             // 
-            this.工作量录入RToolStripMenuItem.Enabled = false;
             this.工作量录入RToolStripMenuItem.Name = "工作量录入RToolStripMenuItem";
             this.工作量录入RToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
             this.工作量录入RToolStripMenuItem.Text = "工作量录入(R)";
