@@ -197,21 +197,6 @@ namespace OperateExamSystem
             }
         }
 
-        protected ToolStripButton NewButton(string name, string text, Image image, EventHandler click)
-        {
-            ToolStripButton btn = new ToolStripButton();
-            btn.BackColor = Color.Transparent;
-            btn.Image = image;
-            btn.ImageScaling = ToolStripItemImageScaling.None;
-            btn.ImageTransparentColor = Color.Magenta;
-            btn.Margin = new Padding(0, 1, 8, 2);
-            btn.Name = name;
-            btn.Padding = new Padding(4, 2, 4, 2);
-            btn.Text = text;
-            btn.Click += click;
-            return btn;
-        }
-
         private void InitializeComponent()
         {
             DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();

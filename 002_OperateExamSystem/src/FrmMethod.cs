@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 
 using OESLibrary;
@@ -97,6 +98,24 @@ namespace OperateExamSystem
                     return true;
                 }
             }
+        }
+
+        /// <summary>
+        /// 工具栏按钮，样式与各窗口工具栏相同
+        /// </summary>
+        protected static ToolStripButton NewButton(string name, string text, Image image, EventHandler click)
+        {
+            ToolStripButton btn = new ToolStripButton();
+            btn.BackColor = Color.Transparent;
+            btn.Image = image;
+            btn.ImageScaling = ToolStripItemImageScaling.None;
+            btn.ImageTransparentColor = Color.Magenta;
+            btn.Margin = new Padding(0, 1, 8, 2);
+            btn.Name = name;
+            btn.Padding = new Padding(4, 2, 4, 2);
+            btn.Text = text;
+            btn.Click += click;
+            return btn;
         }
 
         public string GetRegNumber()             

@@ -147,9 +147,9 @@ namespace OperateExamSystem
         private void InitializeComponent()
         {
             toolStrip1 = new ToolStrip();
-            btnSave = new ToolStripButton();
+            btnSave = NewButton("btnSave", " 保存", Properties.Resources.正确, btnSave_Click);
             toolStripSeparator1 = new ToolStripSeparator();
-            btnClose = new ToolStripButton();
+            btnClose = NewButton("btnClose", " 关闭", Properties.Resources.关闭, btnClose_Click);
             label1 = new Label();
             cboTable = new ComboBox();
             dgv = new DataGridView();
@@ -165,21 +165,9 @@ namespace OperateExamSystem
             toolStrip1.Padding = new Padding(8, 4, 4, 4);
             toolStrip1.RenderMode = ToolStripRenderMode.Professional;
 
-            btnSave.Image = Properties.Resources.正确;
-            btnSave.ImageScaling = ToolStripItemImageScaling.None;
-            btnSave.Margin = new Padding(0, 1, 8, 2);
-            btnSave.Name = "btnSave";
-            btnSave.Padding = new Padding(4, 2, 4, 2);
-            btnSave.Text = " 保存";
-            btnSave.Click += btnSave_Click;
-
             toolStripSeparator1.Size = new Size(6, 30);
-            btnClose.Image = Properties.Resources.关闭;
-            btnClose.ImageScaling = ToolStripItemImageScaling.None;
             btnClose.Margin = new Padding(8, 1, 0, 2);
-            btnClose.Name = "btnClose";
-            btnClose.Text = " 关闭";
-            btnClose.Click += btnClose_Click;
+            btnClose.Padding = Padding.Empty;
 
             label1.AutoSize = true;
             label1.Location = new Point(12, 52);

@@ -127,7 +127,7 @@ namespace OperateExamSystem
 
         private void InitializeComponent()
         {
-            btnSave = new ToolStripButton();
+            btnSave = NewButton("btnSave", " 保存", Properties.Resources.正确, btnSave_Click);
             label1 = new Label();
             dgvItem = new DataGridView();
             colID = new DataGridViewTextBoxColumn();
@@ -137,13 +137,6 @@ namespace OperateExamSystem
             ((System.ComponentModel.ISupportInitialize)dgvItem).BeginInit();
             SuspendLayout();
 
-            btnSave.Image = Properties.Resources.正确;
-            btnSave.ImageScaling = ToolStripItemImageScaling.None;
-            btnSave.Margin = new Padding(0, 1, 8, 2);
-            btnSave.Name = "btnSave";
-            btnSave.Padding = new Padding(4, 2, 4, 2);
-            btnSave.Text = " 保存";
-            btnSave.Click += btnSave_Click;
             toolStrip1.Items.Insert(4, btnSave);
 
             dgv.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;

@@ -114,9 +114,9 @@ namespace OperateExamSystem
         private void InitializeComponent()
         {
             toolStrip1 = new ToolStrip();
-            btnCreate = new ToolStripButton();
+            btnCreate = NewButton("btnCreate", " 生成凭证", Properties.Resources.正确, btnCreate_Click);
             toolStripSeparator1 = new ToolStripSeparator();
-            btnClose = new ToolStripButton();
+            btnClose = NewButton("btnClose", " 关闭", Properties.Resources.关闭, btnClose_Click);
             txtTotal = new TextBox();
             toolStrip1.SuspendLayout();
             SuspendLayout();
@@ -129,21 +129,9 @@ namespace OperateExamSystem
             toolStrip1.Padding = new Padding(8, 4, 4, 4);
             toolStrip1.RenderMode = ToolStripRenderMode.Professional;
 
-            btnCreate.Image = Properties.Resources.正确;
-            btnCreate.ImageScaling = ToolStripItemImageScaling.None;
-            btnCreate.Margin = new Padding(0, 1, 8, 2);
-            btnCreate.Name = "btnCreate";
-            btnCreate.Padding = new Padding(4, 2, 4, 2);
-            btnCreate.Text = " 生成凭证";
-            btnCreate.Click += btnCreate_Click;
-
             toolStripSeparator1.Size = new Size(6, 30);
-            btnClose.Image = Properties.Resources.关闭;
-            btnClose.ImageScaling = ToolStripItemImageScaling.None;
             btnClose.Margin = new Padding(8, 1, 0, 2);
-            btnClose.Name = "btnClose";
-            btnClose.Text = " 关闭";
-            btnClose.Click += btnClose_Click;
+            btnClose.Padding = Padding.Empty;
 
             label1 = NewLabel("label1", 52, "工资表：");
             label2 = NewLabel("label2", 84, "借方科目：");
