@@ -715,6 +715,7 @@ namespace OperateExamSystem
             this.dgvVcInfo.TabIndex = 2;
             this.dgvVcInfo.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvVcInfo_CellClick);
             this.dgvVcInfo.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvVcInfo_CellEndEdit);
+            this.dgvVcInfo.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvVcInfo_CellFormatting);
             this.dgvVcInfo.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvVcInfo_EditingControlShowing);
             // 
             // c_title

@@ -396,10 +396,11 @@ namespace OperateExamSystem
                                    dr.Cells["c_credit"].Value, FrmMethod._CurrentExamID, FrmMethod._CurrentAccountID);
 
 
-                                // The detail row is found under the newest header by matching
-                                // summary text, taking the lowest id among the matches.
+                                // This picks the highest detail id under the newest header,
+                                // which is the detail row inserted just above, so each line's
+                                // attributes stay on that line.
                                 updt = @"insert GL_accvouchDtlatt (did,cUnit,cDept,cEmp,cPayWay,cBillNo) select top 1 id,@p0,@p1,@p2,@p3,@p4 from GL_accvouchDtl
-                            where i_id=(select top 1 i_id from GL_accvouch where c_eid=@p5 and c_accid=@p6 order by i_id desc) and cdigest=@p7 order by id";
+                            where i_id=(select top 1 i_id from GL_accvouch where c_eid=@p5 and c_accid=@p6 order by i_id desc) order by id desc";
                                 // An attribute row is written only when at least one auxiliary
                                 // field is non-empty.
                                 if (!string.IsNullOrEmpty(string.Format("{0}", dr.Cells["c_unit"].Value)) || !string.IsNullOrEmpty(string.Format("{0}", dr.Cells["c_dept"].Value)) || !string.IsNullOrEmpty(string.Format("{0}", dr.Cells["c_person"].Value)) || !string.IsNullOrEmpty(string.Format("{0}", dr.Cells["c_payway"].Value)) || !string.IsNullOrEmpty(string.Format("{0}", dr.Cells["c_billno"].Value)))
@@ -408,7 +409,7 @@ namespace OperateExamSystem
                                     dr.Cells["c_dept"].Value,
                                     dr.Cells["c_person"].Value,
                                     dr.Cells["c_payway"].Value,
-                                    dr.Cells["c_billno"].Value, FrmMethod._CurrentExamID, FrmMethod._CurrentAccountID, dr.Cells["c_title"].Value);
+                                    dr.Cells["c_billno"].Value, FrmMethod._CurrentExamID, FrmMethod._CurrentAccountID);
                             }
                         }
                         else
@@ -540,6 +541,11 @@ namespace OperateExamSystem
                         if (dgvVcInfo["c_credit", e.RowIndex].Value != null && !string.IsNullOrEmpty(dgvVcInfo["c_credit", e.RowIndex].Value.ToString()))
                             dgvVcInfo["c_debit", e.RowIndex].Value = null;
                         break;
+                    case "c_code":
+                        // Mono's combo cell keeps the chosen text; the cell holds the subject's i_id.
+                        object id = CodeLookup(e.RowIndex, dgvVcInfo["c_code", e.RowIndex].Value, "ccode", "i_id");
+                        if (id != null) dgvVcInfo["c_code", e.RowIndex].Value = id;
+                        break;
                     default:
                         break;
                 }
@@ -550,6 +556,28 @@ namespace OperateExamSystem
             {
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        /// <summary>
+        /// 科目单元格的 i_id 与显示文本互查；Mono 的下拉单元格不按 ValueMember 与 DisplayMember 转换
+        /// </summary>
+        private object CodeLookup(int row, object value, string from, string to)
+        {
+            foreach (DataRow dr in ((DataTable)((DataGridViewComboBoxCell)dgvVcInfo["c_code", row]).DataSource).Rows)
+                if (string.Format("{0}", dr[from]) == string.Format("{0}", value)) return dr[to];
+            return null;
+        }
+
+        /// <summary>
+        /// 科目单元格显示科目编码与名称
+        /// </summary>
+        private void dgvVcInfo_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0 || dgvVcInfo.Columns[e.ColumnIndex].Name != "c_code") return;
+            object text = CodeLookup(e.RowIndex, e.Value, "i_id", "ccode");
+            if (text == null) return;
+            e.Value = text;
+            e.FormattingApplied = true;
         }
 
         /// <summary>
@@ -829,6 +857,15 @@ namespace OperateExamSystem
                 ComboBox cbo = e.Control as ComboBox;
                 // c_code is the only combo column, so only account editing reaches the handlers.
                 if (cbo == null) return;
+                DataGridViewCell cell = dgvVcInfo.CurrentCell;
+                if (cell.Value != null)
+                {
+                    // Mono's editing ComboBox starts on its list's first row, so it is set to the
+                    // cell's subject. Mono parses the chosen text with the type of the cell's value,
+                    // so the value takes the cell's ValueType (string on Mono, i_id's type on .NET).
+                    cbo.SelectedValue = CodeLookup(cell.RowIndex, cell.Value, "i_id", "i_id");
+                    cell.Value = Convert.ChangeType(cell.Value, cell.ValueType);
+                }
 
                 // These handlers are attached each time editing starts and removed in
                 // cboCode_Leave.

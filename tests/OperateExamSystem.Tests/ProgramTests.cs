@@ -51,19 +51,31 @@ namespace OperateExamSystem.Tests
             frm.Close();
         }
 
-        static FrmVoucher FillVoucher(params object[] lines)
+        /// <summary>Chooses a subject as a user does, in the 科目 cell's drop-down; returns the text it showed first.</summary>
+        static string ChooseCode(DataGridView dgv, int row, string text)
+        {
+            dgv.CurrentCell = dgv["c_code", row];
+            ComboBox cbo = (ComboBox)dgv.EditingControl;
+            string shown = cbo.Text;
+            cbo.SelectedIndex = cbo.FindStringExact(text);
+            dgv.EndEdit();
+            return shown;
+        }
+
+        /// <summary>Fills a new voucher's lines (subject text, debit, credit), all with one summary.</summary>
+        static FrmVoucher FillVoucher(params string[] lines)
         {
             FrmVoucher frm = Ui.Show(new FrmVoucher());
             DataGridView dgv = Ui.Get<DataGridView>(frm, "dgvVcInfo");
-            // The cells are set without editing them; keep the save's EndEdit off them.
-            dgv.CurrentCell = dgv["c_title", 7];
             for (int i = 0; i < lines.Length / 3; i++)
             {
+                ChooseCode(dgv, i, lines[i * 3]);
                 dgv["c_title", i].Value = "提现";
-                dgv["c_code", i].Value = lines[i * 3];
                 dgv["c_debit", i].Value = lines[i * 3 + 1];
                 dgv["c_credit", i].Value = lines[i * 3 + 2];
             }
+            // The other cells are set without editing them; keep the save's EndEdit off them.
+            dgv.CurrentCell = dgv["c_title", 7];
             return frm;
         }
 
@@ -73,29 +85,40 @@ namespace OperateExamSystem.Tests
             Db.NewExam();
             int cash = AddCode("1001", "库存现金"), bank = AddCode("1002", "银行存款");
 
-            Ui.Click(FillVoucher(cash, "500", null, bank, null, "400"), "btnSave");
+            Ui.Click(FillVoucher("1001 库存现金", "500", null, "1002 银行存款", null, "400"), "btnSave");
             Assert.Contains("不平衡", Ui.Messages.Last());
             Ui.Click(FillVoucher(), "btnSave");
             Assert.Equal("没有有效条目可以保存。", Ui.Messages.Last());
             Assert.Equal(0, Db.Count("GL_accvouch"));
 
-            FrmVoucher frm = FillVoucher(cash, "500", null, bank, null, "500");
-            Ui.Get<DataGridView>(frm, "dgvVcInfo")["c_dept", 0].Value = "7";
+            // Both lines share one summary; the department is entered on the second.
+            FrmVoucher frm = FillVoucher("1001 库存现金", "500", null, "1002 银行存款", null, "500");
+            Ui.Get<DataGridView>(frm, "dgvVcInfo")["c_dept", 1].Value = "7";
             Ui.Click(frm, "btnSave");
             Assert.True(frm.IsDisposed, string.Join(" / ", Ui.Messages));
             object vid = Db.Scalar("select i_id from GL_accvouch where c_eid=@p0 and ino_id=1 and cbill='考生一' and csign='记'", FrmMethod._CurrentExamID);
             Assert.Equal(500m, Db.Scalar("select md from GL_accvouchDtl where i_id=@p0 and ccode=@p1", vid, cash));
             Assert.Equal(500m, Db.Scalar("select mc from GL_accvouchDtl where i_id=@p0 and ccode=@p1", vid, bank));
-            Assert.Equal("7", Db.Scalar("select a.cDept from GL_accvouchDtlatt a join GL_accvouchDtl d on d.id=a.did where d.i_id=@p0", vid));
+            Assert.Equal(bank.ToString(), Db.Scalar("select d.ccode from GL_accvouchDtlatt a join GL_accvouchDtl d on d.id=a.did where d.i_id=@p0 and a.cDept='7'", vid).ToString());
+
+            // Reopened, the second line's editor starts on its subject, and another chosen there is kept.
+            frm = Ui.Show(new FrmVoucher(vid.ToString()));
+            DataGridView dgv = Ui.Get<DataGridView>(frm, "dgvVcInfo");
+            Assert.Equal("1002 银行存款", ChooseCode(dgv, 1, "1001 库存现金"));
+            dgv.CurrentCell = dgv["c_title", 7];
+            Assert.Equal(cash, dgv["c_code", 1].Value);
+            Assert.Equal("1001 库存现金", dgv["c_code", 1].FormattedValue);
+            frm.Close();
         }
 
         [Fact]
         public void Voucher_ChecksSignsBooksVoidsAndMovesBetweenVouchers()
         {
             Db.NewExam();
-            int cash = AddCode("1001", "库存现金"), bank = AddCode("1002", "银行存款");
-            Ui.Click(FillVoucher(cash, "100", null, bank, null, "100"), "btnSave");
-            Ui.Click(FillVoucher(bank, "200", null, cash, null, "200"), "btnSave");
+            AddCode("1001", "库存现金");
+            AddCode("1002", "银行存款");
+            Ui.Click(FillVoucher("1001 库存现金", "100", null, "1002 银行存款", null, "100"), "btnSave");
+            Ui.Click(FillVoucher("1002 银行存款", "200", null, "1001 库存现金", null, "200"), "btnSave");
             string first = Db.Scalar("select i_id from GL_accvouch where c_eid=@p0 and ino_id=1", FrmMethod._CurrentExamID).ToString();
             FrmMethod._CurrentUserName = "复核员";
 
