@@ -172,6 +172,8 @@ namespace OperateExamSystem
             try
             {
                 dgv.EndEdit();
+                if (cboUnit.SelectedValue == null || cboCode.SelectedValue == null) throw new ApplicationException("请选择单位和科目。");
+                if (Sum() == 0m) throw new ApplicationException("没有有效条目可以保存。");
                 using (SqlConnection conn = new SqlConnection(DbObject._ConnectionString))
                 {
                     conn.Open();

@@ -116,6 +116,8 @@ namespace OperateExamSystem
                     Close();
                     return;
                 }
+                if (_ChangeType == CapitalAssetsChangeType.增加 && (cboType.SelectedValue == null || cboDept.SelectedValue == null))
+                    throw new ApplicationException("请选择类别和部门。");
                 using (SqlConnection conn = new SqlConnection(DbObject._ConnectionString))
                 {
                     conn.Open();

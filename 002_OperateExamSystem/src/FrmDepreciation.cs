@@ -54,6 +54,8 @@ namespace OperateExamSystem
                         sda.Fill(dt);
                         foreach (DataRow row in dt.Rows)
                         {
+                            // 工作总量或使用月限为 0 的卡片本月不计提
+                            if (Convert.ToDecimal(row[row["cDeprMethod"].ToString() == "工作量法" ? "dblWorkTotal" : "iLife"]) == 0) continue;
                             decimal amount = Convert.ToDecimal(row["dblValue"]) * (1 - Convert.ToDecimal(row["dblNetResRate"]) / 100);
                             decimal work = 0, depr;
                             if (row["cDeprMethod"].ToString() == "工作量法")

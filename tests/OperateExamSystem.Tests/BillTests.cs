@@ -79,6 +79,20 @@ namespace OperateExamSystem.Tests
         }
 
         [Fact]
+        public void BillWithoutUnitSubjectOrAmountIsRefusedAndNothingWritten()
+        {
+            Db.NewExam();
+            int supplier = Unit(UnitFormType.供应商), ap = Code("2202"), goods = Code("1403");
+            FrmBill frm = Ui.Show(new FrmBill(BillType.应付借项, string.Empty));
+            Ui.Click(frm, "btnSave");
+            Assert.Equal("请选择单位和科目。", Ui.Messages.Last());
+            Fill(frm, supplier, ap, Line(goods, "材料", 0m));
+            Assert.Equal("没有有效条目可以保存。", Ui.Messages.Last());
+            Assert.False(frm.IsDisposed);
+            Assert.Equal(0, Db.Count("AP_Vouch") + Db.Count("Ap_Vouchs"));
+        }
+
+        [Fact]
         public void ReopenedBillReplacesItsLinesAndDeleteRemovesThem()
         {
             Db.NewExam();

@@ -57,9 +57,15 @@ namespace OperateExamSystem.Tests
         }
 
         [Fact]
-        public void AddedAsset_AppearsInCardsAndChangeList()
+        public void AddedAsset_NeedsADepartment_AppearsInCardsAndChangeList()
         {
             NewExam();
+            var frm = Ui.Show(new FrmCapitalAssetsOper(CapitalAssetsChangeType.增加, CapitalAssetsFormType.新增, ""));
+            Ui.SetText(frm, "txtValue", "100");
+            Ui.Get<ComboBox>(frm, "cboDept").SelectedIndex = -1;
+            Ui.Click(frm, "btnSave");
+            Assert.Equal("请选择类别和部门。", Ui.Messages.Last());
+            Assert.Equal(0, Db.Count("fa_Cards"));
             AddAsset("001", 0, "12000", "0");
 
             var cards = Grid(Ui.Show(new FrmCapitalAssetsCard()));
@@ -128,6 +134,19 @@ namespace OperateExamSystem.Tests
             Assert.Equal(100m, Grid(frm)["dblNet", 0].Value);
             Assert.Equal(210.0, Convert.ToDouble(Card("dblWorkSum")));
             Assert.Equal(0.0, Convert.ToDouble(Card("dblWork")));
+        }
+
+        [Fact]
+        public void Depreciation_SkipsACardWithZeroWorkTotalAndAccruesTheOthers()
+        {
+            NewExam();
+            AddAsset("002", 1, "1000", "0");
+            AddAsset("001", 0, "12000", "0");
+
+            var frm = Ui.Show(new FrmDepreciation());
+            Ui.Click(frm, "btnAccrue");
+            Assert.Equal(100m, Convert.ToDecimal(Card("dblDepr")));
+            Assert.Equal(0m, Convert.ToDecimal(Db.Scalar("select dblDepr from fa_Cards where c_eid=@p0 and cCardNum='002'", FrmMethod._CurrentExamID)));
         }
 
         [Fact]
