@@ -62,10 +62,16 @@ namespace OperateExamSystem
                 string strSQL = string.Format(@"select id,cPersonTypeCode,cPersonTypeName from persontype 
                     where c_accid='{0}' and c_eid='{1}' and c_status=1", EscapeSql(_CurrentAccountID), EscapeSql(_CurrentExamID));
                 DataTable objDT = DbObject.GetDataSource(strSQL);
+                // Only rows whose code or name contains the 查询 box's text are shown; an empty box
+                // shows them all.
+                foreach (DataRow dr in objDT.Select())
+                    if (!dr["cPersonTypeCode"].ToString().Contains(txtFilter.Text) && !dr["cPersonTypeName"].ToString().Contains(txtFilter.Text)) dr.Delete();
+                objDT.AcceptChanges();
                 dgv.DataSource = objDT;
-                // Binding can select the first row, so selection is cleared; Delete then does
-                // nothing until the user clicks a row.
+                // Binding can select the first row, so selection and the remembered row are
+                // cleared; Modify and Delete then do nothing until the user clicks a row.
                 dgv.ClearSelection();
+                _CurrentAreaID = null;
             }
             catch (Exception ex)
             {
@@ -77,8 +83,8 @@ namespace OperateExamSystem
         {
             try
             {
-                // _CurrentAreaID is only set by dgv_CellClick, so this does nothing until a row
-                // has been clicked.
+                // _CurrentAreaID is only set by dgv_CellClick and is cleared on every reload, so
+                // this does nothing until a row has been clicked.
                 if (string.IsNullOrEmpty(_CurrentAreaID)) return;
                 FrmEmployeeTypeChange objFrm = new FrmEmployeeTypeChange(_CurrentAreaID);
                 objFrm.ShowDialog();

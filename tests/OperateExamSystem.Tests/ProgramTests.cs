@@ -167,23 +167,33 @@ namespace OperateExamSystem.Tests
         }
 
         [Fact]
-        public void EmployeeType_ListsLiveRowsOfThisExamAndDeletesSoftly()
+        public void EmployeeType_ListsLiveRowsOfThisExam_FiltersByTheBox_DeletesSoftly()
         {
             string other = Db.NewExam();
             DbObject.ExecSql("insert PersonType(cPersonTypeCode,cPersonTypeName,c_accid,c_eid) values('09','别的考试','001',@p0)", new SqlParameter("@p0", other));
             string eid = Db.NewExam();
             DbObject.ExecSql("insert PersonType(cPersonTypeCode,cPersonTypeName,c_accid,c_eid) values('01','管理人员','001',@p0)", new SqlParameter("@p0", eid));
-            DbObject.ExecSql("insert PersonType(cPersonTypeCode,cPersonTypeName,c_accid,c_eid,c_status) values('02','已删除','001',@p0,0)", new SqlParameter("@p0", eid));
-            DbObject.ExecSql("insert PersonType(cPersonTypeCode,cPersonTypeName,c_accid,c_eid) values('03','别的账套','002',@p0)", new SqlParameter("@p0", eid));
+            DbObject.ExecSql("insert PersonType(cPersonTypeCode,cPersonTypeName,c_accid,c_eid) values('02','生产人员','001',@p0)", new SqlParameter("@p0", eid));
+            DbObject.ExecSql("insert PersonType(cPersonTypeCode,cPersonTypeName,c_accid,c_eid,c_status) values('03','已删除','001',@p0,0)", new SqlParameter("@p0", eid));
+            DbObject.ExecSql("insert PersonType(cPersonTypeCode,cPersonTypeName,c_accid,c_eid) values('04','别的账套','002',@p0)", new SqlParameter("@p0", eid));
 
             FrmEmployeeType frm = Ui.Show(new FrmEmployeeType());
             DataGridView dgv = Ui.Get<DataGridView>(frm, "dgv");
-            Assert.Equal(new object[] { "管理人员" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cPersonTypeName"].Value));
-            dgv.Rows[0].Selected = true;
-            Ui.Call(frm, "dgv_CellClick", new object[] { dgv, new DataGridViewCellEventArgs(1, 0) });
+            Func<object[]> names = () => dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cPersonTypeName"].Value).ToArray();
+            Assert.Equal(new object[] { "管理人员", "生产人员" }, names());
+            Ui.SetText(frm, "txtFilter", "01");
+            Assert.Equal(new object[] { "管理人员" }, names());
+            Ui.SetText(frm, "txtFilter", "生产");
+            Assert.Equal(new object[] { "生产人员" }, names());
+            Ui.SetText(frm, "txtFilter", "");
+
+            dgv.Rows[1].Selected = true;
+            Ui.Call(frm, "dgv_CellClick", new object[] { dgv, new DataGridViewCellEventArgs(1, 1) });
             Ui.Click(frm, "btnDelete");
-            Assert.Equal(0, dgv.Rows.Count);
-            Assert.Equal(0, Convert.ToInt32(Db.Scalar("select c_status from PersonType where c_eid=@p0 and cPersonTypeCode='01'", eid)));
+            Assert.Equal(new object[] { "管理人员" }, names());
+            Assert.Equal(0, Convert.ToInt32(Db.Scalar("select c_status from PersonType where c_eid=@p0 and cPersonTypeCode='02'", eid)));
+            // No row is clicked since the reload, so 修改 opens no dialog (Ui fails on an unexpected one).
+            Ui.Click(frm, "btnModify");
             frm.Close();
         }
     }
