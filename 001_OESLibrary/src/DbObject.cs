@@ -21,23 +21,27 @@ namespace OESLibrary
 
         public static int ExecSql(string sql)
         {
-            SqlConnection conn = new SqlConnection(_ConnectionString);
-            SqlCommand cmd = new SqlCommand(sql, conn);
-            conn.Open();
-            int affect = cmd.ExecuteNonQuery();
-            conn.Close();
-            return affect;
+            using (SqlConnection conn = new SqlConnection(_ConnectionString))
+            {
+                SqlCommand cmd = new SqlCommand(sql, conn);
+                conn.Open();
+                int affect = cmd.ExecuteNonQuery();
+                conn.Close();
+                return affect;
+            }
         }
 
         public static int ExecSql(string sql, params SqlParameter[] parameters)
         {
-            SqlConnection conn = new SqlConnection(_ConnectionString);
-            SqlCommand cmd = new SqlCommand(sql, conn);
-            cmd.Parameters.AddRange(parameters);
-            conn.Open();
-            int affect = cmd.ExecuteNonQuery();
-            conn.Close();
-            return affect;
+            using (SqlConnection conn = new SqlConnection(_ConnectionString))
+            {
+                SqlCommand cmd = new SqlCommand(sql, conn);
+                cmd.Parameters.AddRange(parameters);
+                conn.Open();
+                int affect = cmd.ExecuteNonQuery();
+                conn.Close();
+                return affect;
+            }
         }
 
         public static int ExecSql(SqlConnection conn, SqlTransaction trans, string sql)
@@ -55,27 +59,31 @@ namespace OESLibrary
 
         public static object ExecScalar(string sql)
         {
-            SqlConnection conn = new SqlConnection(_ConnectionString);
-            SqlCommand cmd = new SqlCommand(sql, conn);
-            conn.Open();
+            using (SqlConnection conn = new SqlConnection(_ConnectionString))
+            {
+                SqlCommand cmd = new SqlCommand(sql, conn);
+                conn.Open();
 
-            object value = cmd.ExecuteScalar();
-            conn.Close();
+                object value = cmd.ExecuteScalar();
+                conn.Close();
 
-            return value;
+                return value;
+            }
         }
 
         public static object ExecScalar(string sql, params SqlParameter[] parameters)
         {
-            SqlConnection conn = new SqlConnection(_ConnectionString);
-            SqlCommand cmd = new SqlCommand(sql, conn);
-            cmd.Parameters.AddRange(parameters);
-            conn.Open();
+            using (SqlConnection conn = new SqlConnection(_ConnectionString))
+            {
+                SqlCommand cmd = new SqlCommand(sql, conn);
+                cmd.Parameters.AddRange(parameters);
+                conn.Open();
 
-            object value = cmd.ExecuteScalar();
-            conn.Close();
+                object value = cmd.ExecuteScalar();
+                conn.Close();
 
-            return value;
+                return value;
+            }
         }
 
         public static SqlDataReader ExecReader(string sql)
@@ -83,42 +91,58 @@ namespace OESLibrary
             SqlConnection conn = new SqlConnection(_ConnectionString);
             SqlCommand cmd = new SqlCommand(sql, conn);
             conn.Open();
-            SqlDataReader sdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            SqlDataReader sdr;
+            try
+            {
+                sdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                // Only a reader that was handed out closes the connection itself.
+                conn.Close();
+                throw;
+            }
             return sdr;
         }
 
         public static DataTable GetDataSource(string sql)
         {
-            SqlConnection conn = new SqlConnection(_ConnectionString);
-            conn.Open();
-            SqlDataAdapter sda = new SqlDataAdapter(sql, conn);
-            DataTable dt = new DataTable();
-            sda.Fill(dt);
-            conn.Close();
-            return dt;
+            using (SqlConnection conn = new SqlConnection(_ConnectionString))
+            {
+                conn.Open();
+                SqlDataAdapter sda = new SqlDataAdapter(sql, conn);
+                DataTable dt = new DataTable();
+                sda.Fill(dt);
+                conn.Close();
+                return dt;
+            }
         }
 
         public static DataSetEx GetDataSetEx(string sql)
         {
-            SqlConnection conn = new SqlConnection(_ConnectionString);
-            conn.Open();
-            SqlDataAdapter sda = new SqlDataAdapter(sql, conn);
-            DataSetEx ds = new DataSetEx();
-            sda.Fill(ds);
-            conn.Close();
-            return ds;
+            using (SqlConnection conn = new SqlConnection(_ConnectionString))
+            {
+                conn.Open();
+                SqlDataAdapter sda = new SqlDataAdapter(sql, conn);
+                DataSetEx ds = new DataSetEx();
+                sda.Fill(ds);
+                conn.Close();
+                return ds;
+            }
         }
 
         public static DataSetEx GetDataSetEx(string sql, params SqlParameter[] parameters)
         {
-            SqlConnection conn = new SqlConnection(_ConnectionString);
-            conn.Open();
-            SqlDataAdapter sda = new SqlDataAdapter(sql, conn);
-            sda.SelectCommand.Parameters.AddRange(parameters);
-            DataSetEx ds = new DataSetEx();
-            sda.Fill(ds);
-            conn.Close();
-            return ds;
+            using (SqlConnection conn = new SqlConnection(_ConnectionString))
+            {
+                conn.Open();
+                SqlDataAdapter sda = new SqlDataAdapter(sql, conn);
+                sda.SelectCommand.Parameters.AddRange(parameters);
+                DataSetEx ds = new DataSetEx();
+                sda.Fill(ds);
+                conn.Close();
+                return ds;
+            }
         }
 
         public static DateTime GetDateTime()
@@ -141,9 +165,10 @@ namespace OESLibrary
                 cStream.FlushFinalBlock();
                 return Convert.ToBase64String(mStream.ToArray());
             }
-            catch
+            catch (Exception ex)
             {
-                return encryptString;
+                // A failed encryption is an error; the plain text is never handed back as if encrypted.
+                throw new ApplicationException("数据加密失败，本次操作被禁止。", ex);
             }
         }
 

@@ -68,6 +68,8 @@ namespace OperateExamSystem.Tests
             Assert.Equal("考生一 score 3", DbObject.DecryptDES(secret, "oes-key-12"));
             ApplicationException ex = Assert.Throws<ApplicationException>(() => DbObject.DecryptDES("A" + secret.Substring(1, secret.Length - 2), "oes-key-12"));
             Assert.Equal("数据疑被篡改，本次操作被禁止。", ex.Message);
+            // A key shorter than eight characters can't encrypt: that is an error, not the plain text back.
+            Assert.Throws<ApplicationException>(() => DbObject.EncryptDES("考生一 score 3", "short"));
             Assert.Equal("900150983cd24fb0d6963f7d28e17f72", DbObject.MD5Encrypt("abc"));
         }
 
