@@ -89,9 +89,11 @@ namespace OperateExamSystem
 			 decimal amount;
 			 if (!Decimal.TryParse(String.Format("{0}", value), out amount))
 				 throw new ApplicationException("格式错误。");
-			 String integerNumber = ((int)amount).ToString();
-			 // Worked example: 123.45 gives "123" and "45", so "￥12345" is drawn.
-			 String decimalNumber = (amount * 100 % 100).ToString("00");
+			 // The amount is rounded to cents first, and the sign is drawn once, before the integer part.
+			 amount = Math.Round(amount, 2, MidpointRounding.AwayFromZero);
+			 String integerNumber = (amount < 0 ? "-" : "") + ((int)Math.Abs(amount)).ToString();
+			 // Worked example: 123.45 gives "123" and "45", so "￥12345" is drawn; -1.5 draws "￥-150".
+			 String decimalNumber = (Math.Abs(amount) * 100 % 100).ToString("00");
 			 String singleNumber = "￥" + integerNumber + decimalNumber;
 			 for (int i = 0; i < singleNumber.Length; i++)
 			 {
@@ -108,7 +110,9 @@ namespace OperateExamSystem
 			catch 
 			{
 				// A failed parse, or an amount beyond the int range in the cast, ends here with
-				// only the dividers drawn.
+				// only the dividers drawn. The amount is cleared before the message, so the
+				// repaint after it draws an empty cell instead of showing the message again.
+				DataGridView[ColumnIndex, rowIndex].Value = null;
 				MessageBox.Show("金额格式填写错误！");
 			}
 			

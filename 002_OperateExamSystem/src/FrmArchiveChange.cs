@@ -94,7 +94,9 @@ namespace OperateExamSystem
                 else
                 {
                     pars.Add(new SqlParameter("@id", _CurrentID));
-                    DbObject.ExecSql(string.Format("update {0} set {1} where {2}=@id", _Table, sets.TrimEnd(','), _KeyColumn), pars.ToArray());
+                    // 行已不存在时不关闭窗口，提示未保存
+                    if (DbObject.ExecSql(string.Format("update {0} set {1} where {2}=@id", _Table, sets.TrimEnd(','), _KeyColumn), pars.ToArray()) < 1)
+                        throw new ApplicationException("没有找到要修改的记录！");
                 }
                 Close();
             }

@@ -171,6 +171,19 @@ namespace OperateExamSystem
             }
         }
 
+        private void dgv_SelectionChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // 方向键移动选中行时没有单击，保存的ID随选中行更新
+                _CurrentID = dgv.SelectedRows.Count > 0 ? string.Format("{0}", dgv.SelectedRows[0].Cells["id"].Value) : null;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
         private void dgv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             try
@@ -253,6 +266,7 @@ namespace OperateExamSystem
             dgv.Size = new Size(553, 337);
             dgv.TabIndex = 25;
             dgv.CellClick += dgv_CellClick;
+            dgv.SelectionChanged += dgv_SelectionChanged;
             dgv.CellDoubleClick += dgv_CellDoubleClick;
             dgv.ColumnAdded += dgv_ColumnAdded;
 

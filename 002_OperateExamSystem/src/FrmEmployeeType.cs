@@ -69,7 +69,7 @@ namespace OperateExamSystem
                 objDT.AcceptChanges();
                 dgv.DataSource = objDT;
                 // Binding can select the first row, so selection and the remembered row are
-                // cleared; Modify and Delete then do nothing until the user clicks a row.
+                // cleared; Modify and Delete then do nothing until the user selects a row.
                 dgv.ClearSelection();
                 _CurrentAreaID = null;
             }
@@ -83,8 +83,8 @@ namespace OperateExamSystem
         {
             try
             {
-                // _CurrentAreaID is only set by dgv_CellClick and is cleared on every reload, so
-                // this does nothing until a row has been clicked.
+                // _CurrentAreaID is set by a click or a selection change and is cleared on every
+                // reload, so this does nothing until a row has been selected.
                 if (string.IsNullOrEmpty(_CurrentAreaID)) return;
                 FrmEmployeeTypeChange objFrm = new FrmEmployeeTypeChange(_CurrentAreaID);
                 objFrm.ShowDialog();
@@ -159,6 +159,20 @@ namespace OperateExamSystem
                 if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
                 // The "id" column is hidden but still bound, so its value can be read here.
                 _CurrentAreaID = dgv["id", e.RowIndex].Value.ToString();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void dgv_SelectionChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // Arrow keys move the selection without a click, so the remembered row follows
+                // the selected one.
+                _CurrentAreaID = dgv.SelectedRows.Count > 0 ? string.Format("{0}", dgv.SelectedRows[0].Cells["id"].Value) : null;
             }
             catch (Exception ex)
             {
@@ -383,6 +397,7 @@ namespace OperateExamSystem
             dgv.Size = new Size(553, 300);
             dgv.TabIndex = 25;
             dgv.CellClick += dgv_CellClick;
+            dgv.SelectionChanged += dgv_SelectionChanged;
             dgv.CellDoubleClick += dgv_CellDoubleClick;
             dgv.ColumnAdded += dgv_ColumnAdded;
 

@@ -1090,6 +1090,7 @@ namespace OperateExamSystem
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmMain_FormClosed);
             this.Load += new System.EventHandler(this.FrmMain_Load);
             this.ResizeEnd += new System.EventHandler(this.FrmMain_ResizeEnd);
+            this.pnlChildForm.SizeChanged += new System.EventHandler(this.FrmMain_ResizeEnd);
             this.spc.Panel1.ResumeLayout(false);
             this.spc.Panel2.ResumeLayout(false);
             this.spc.ResumeLayout(false);

@@ -25,7 +25,7 @@ namespace OperateExamSystem
             this.lblDate.Text = _OperDate.ToShortDateString();
 
             // The basic-code page is embedded at startup the same way as in btnOpenChild, but it
-            // is not sized to the panel until the first ResizeEnd.
+            // is not sized to the panel until the panel is first resized.
             Form frm = new cFrmBasicCode();
             frm.TopLevel = false;
             frm.Parent = pnlChildForm;
@@ -98,7 +98,7 @@ namespace OperateExamSystem
             frm.Parent = pnlChildForm;
             frm.Show();
             // The size is set after Show to fill the panel; pages are not docked, so the ResizeEnd
-            // handler repeats this.
+            // handler repeats this whenever the panel is resized.
             frm.Size = pnlChildForm.Size;
             frm.Refresh();
         }
@@ -367,8 +367,8 @@ namespace OperateExamSystem
         }
 
         /// <summary>
-        /// Embedded pages are not docked, so after a drag-resize each one is set to the panel's new
-        /// size by hand.
+        /// Embedded pages are not docked, so after a drag-resize, and whenever the panel's size
+        /// changes (maximize, restore), each one is set to the panel's new size by hand.
         /// </summary>
         private void FrmMain_ResizeEnd(object sender, EventArgs e)
         {

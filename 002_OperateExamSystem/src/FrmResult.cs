@@ -38,6 +38,7 @@ namespace OperateExamSystem
                 // Rows are created up front so row ir always matches _Lst[ir].
                 dgvQuestions.Rows.Add(_Lst.Count);
                 int resultCount = 0;
+                Exception gradeError = null;
                 for (int ir = 0; ir < _Lst.Count; ir++)
                 {
                     Questions qst = _Lst[ir];
@@ -51,13 +52,17 @@ namespace OperateExamSystem
                         dgvQuestions["c_result", ir].Value = b ? Properties.Resources.YES : Properties.Resources.NO;
                         if (b) resultCount++;
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         // Any exception while filling or grading a row marks that question wrong
-                        // and leaves it out of the count.
+                        // and leaves it out of the count; the error is kept for after the loop.
                         dgvQuestions["c_result", ir].Value = Properties.Resources.NO;
+                        gradeError = ex;
                     }
                 }
+                // A question that could not be graded leaves the exam unfinished, so no lowered
+                // score is recorded; the error is shown instead.
+                if (gradeError != null) throw gradeError;
                 // This runs before the best-score query below, so that query sees whatever this
                 // call writes.
                 _Ei.FinishExam(resultCount);

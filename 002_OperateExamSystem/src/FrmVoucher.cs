@@ -53,8 +53,8 @@ namespace OperateExamSystem
                 DataTable dt = OESLibrary.DbObject.GetDataSource(string.Format("select cast(id as varchar) as id,cPersonCode+' '+cPersonName as Name from person where c_accid='{0}' and c_eid='{1}' and c_status=1 order by id", _CurrentAccountID, _CurrentExamID));
                 DataRow nrow = dt.NewRow();
                 // The "无" row has an empty id and sits at index 0, so a fresh binding selects it.
-                // cboSpt_SelectedValueChanged ignores empty values, so binding writes nothing into
-                // the grid.
+                // cboSpt_SelectedValueChanged ignores empty values unless the user chose them in
+                // the box, so binding writes nothing into the grid.
                 nrow["id"] = string.Empty;
                 nrow["Name"] = "无";
                 dt.Rows.InsertAt(nrow, 0);
@@ -887,8 +887,9 @@ namespace OperateExamSystem
             try
             {
                 ComboBox cbo = sender as ComboBox;
-                // Choosing "无" returns here, so the cell keeps whatever value it held before.
-                if (cbo.SelectedValue == null || string.IsNullOrEmpty(cbo.SelectedValue.ToString())) return;
+                // An empty value is written only when the user chooses "无" in the box, which clears
+                // the cell; binding and CellClick set the box without focus and write nothing for it.
+                if (cbo.SelectedValue == null || (string.IsNullOrEmpty(cbo.SelectedValue.ToString()) && !cbo.Focused)) return;
 
                 switch (cbo.Name)
                 {
@@ -939,7 +940,11 @@ namespace OperateExamSystem
             if (!double.TryParse(this.txtUnitPrice.Text.Trim(),out up)) return;
 
             if (dgvVcInfo.Columns[dgvVcInfo.CurrentCell.ColumnIndex].Name == "c_debit" || dgvVcInfo.Columns[dgvVcInfo.CurrentCell.ColumnIndex].Name == "c_credit")
+            {
                 dgvVcInfo.CurrentCell.Value = up * Convert.ToInt32(this.txtNumbers.Value);
+                // As after typing an amount, the row's other side is cleared and the totals refreshed.
+                dgvVcInfo_CellEndEdit(dgvVcInfo, new DataGridViewCellEventArgs(dgvVcInfo.CurrentCell.ColumnIndex, dgvVcInfo.CurrentCell.RowIndex));
+            }
 
             this.pnlProcess.Visible = false;
         }

@@ -64,8 +64,8 @@ namespace OperateExamSystem
         }
 
         /// <summary>
-        /// Edit mode. If no row matches tid, Rows[0] throws and the message is shown, but the form
-        /// still opens with empty fields.
+        /// Edit mode. If no row matches tid, Rows[0] throws and the message is shown; the form
+        /// still opens with empty fields, but 确定 is disabled so they cannot overwrite the row.
         /// </summary>
         public FrmVoucherTypeChange(string tid)
         {
@@ -94,6 +94,7 @@ namespace OperateExamSystem
             }
             catch (Exception ex)
             {
+                this.btnSave.Enabled = false;
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

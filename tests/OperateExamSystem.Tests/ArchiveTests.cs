@@ -49,12 +49,15 @@ namespace OperateExamSystem.Tests
             Assert.Equal(new[] { "库存现金", "工商银行" }, Column(frm, "ccode_name"));
             Assert.Equal("元", Db.Scalar("select cmeasure from code where c_eid=@p0 and ccode='1002'", FrmMethod._CurrentExamID));
 
-            Ui.Call(frm, "dgv_CellClick", new object[] { null, new DataGridViewCellEventArgs(1, 0) });
+            DataGridView dgv = Ui.Get<DataGridView>(frm, "dgv");
+            dgv.CurrentCell = dgv[1, 1];
+            Ui.Call(frm, "dgv_CellClick", new object[] { null, new DataGridViewCellEventArgs(1, 1) });
             Ui.Answer = DialogResult.No;
             Ui.Click(frm, "btnDelete");
             Ui.Answer = DialogResult.Yes;
             Assert.Equal(2, Column(frm, "ccode").Length);
-            Ui.Call(frm, "dgv_CellClick", new object[] { null, new DataGridViewCellEventArgs(1, 0) });
+            // The arrow keys move the selection to the first row without a click; 删除 follows it.
+            dgv.CurrentCell = dgv[1, 0];
             Ui.Click(frm, "btnDelete");
             Assert.Equal(new[] { "1002" }, Column(frm, "ccode"));
             Assert.Equal(2, Db.Count("code"));

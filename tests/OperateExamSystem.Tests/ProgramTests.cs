@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using OESLibrary;
@@ -112,6 +113,36 @@ namespace OperateExamSystem.Tests
         }
 
         [Fact]
+        public void Voucher_AmountCells_DrawCentsAndSignOnce_ClearAnUnreadableAmount()
+        {
+            Db.NewExam();
+            FrmVoucher frm = Ui.Show(new FrmVoucher());
+            DataGridView dgv = Ui.Get<DataGridView>(frm, "dgvVcInfo");
+            Rectangle cell = dgv.GetCellDisplayRectangle(dgv.Columns["c_debit"].Index, 0, false);
+            // Hidden, the window has no repaints of its own: only the drawings below paint the cell.
+            frm.Hide();
+            // The cell's pixels from x on, with value drawn in it; message boxes are answered.
+            Func<object, int, int[]> draw = (value, x) =>
+            {
+                dgv["c_debit", 0].Value = value;
+                using (Bitmap b = new Bitmap(dgv.Width, dgv.Height))
+                {
+                    Ui.Run(() => dgv.DrawToBitmap(b, new Rectangle(0, 0, b.Width, b.Height)));
+                    return Enumerable.Range(cell.Left + x, cell.Width - x).SelectMany(i => Enumerable.Range(cell.Top, cell.Height).Select(j => b.GetPixel(i, j).ToArgb())).ToArray();
+                }
+            };
+            Assert.Equal(draw("2", 0), draw("1.999", 0));
+            // The last three slots (13 px each, from 143 px) hold "150" for 1.5 and for -1.5.
+            Assert.Equal(draw("1.5", 143), draw("-1.5", 143));
+
+            int shown = Ui.Messages.Count;
+            draw("1e3", 0);
+            Assert.Null(dgv["c_debit", 0].Value);
+            Assert.Equal(new[] { "金额格式填写错误！" }, Ui.Messages.Skip(shown));
+            frm.Close();
+        }
+
+        [Fact]
         public void Voucher_ChecksSignsBooksVoidsAndMovesBetweenVouchers()
         {
             Db.NewExam();
@@ -187,8 +218,10 @@ namespace OperateExamSystem.Tests
             Assert.Equal(new object[] { "生产人员" }, names());
             Ui.SetText(frm, "txtFilter", "");
 
-            dgv.Rows[1].Selected = true;
-            Ui.Call(frm, "dgv_CellClick", new object[] { dgv, new DataGridViewCellEventArgs(1, 1) });
+            dgv.Rows[0].Selected = true;
+            Ui.Call(frm, "dgv_CellClick", new object[] { dgv, new DataGridViewCellEventArgs(1, 0) });
+            // The arrow keys then move the selection to the second row; 删除 deletes that one.
+            dgv.CurrentCell = dgv["cPersonTypeName", 1];
             Ui.Click(frm, "btnDelete");
             Assert.Equal(new object[] { "管理人员" }, names());
             Assert.Equal(0, Convert.ToInt32(Db.Scalar("select c_status from PersonType where c_eid=@p0 and cPersonTypeCode='02'", eid)));
