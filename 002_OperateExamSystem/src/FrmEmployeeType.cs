@@ -20,7 +20,7 @@ namespace OperateExamSystem
         /// <summary>
         /// 保存当前选中ID
         /// </summary>
-        private string _CurrentAreaID;
+        private string _CurrentTypeID;
 
         private Panel panel2;
         private TextBox txtFilter;
@@ -71,7 +71,7 @@ namespace OperateExamSystem
                 // Binding can select the first row, so selection and the remembered row are
                 // cleared; Modify and Delete then do nothing until the user selects a row.
                 dgv.ClearSelection();
-                _CurrentAreaID = null;
+                _CurrentTypeID = null;
             }
             catch (Exception ex)
             {
@@ -83,10 +83,10 @@ namespace OperateExamSystem
         {
             try
             {
-                // _CurrentAreaID is set by a click or a selection change and is cleared on every
+                // _CurrentTypeID is set by a click or a selection change and is cleared on every
                 // reload, so this does nothing until a row has been selected.
-                if (string.IsNullOrEmpty(_CurrentAreaID)) return;
-                FrmEmployeeTypeChange objFrm = new FrmEmployeeTypeChange(_CurrentAreaID);
+                if (string.IsNullOrEmpty(_CurrentTypeID)) return;
+                FrmEmployeeTypeChange objFrm = new FrmEmployeeTypeChange(_CurrentTypeID);
                 objFrm.ShowDialog();
                 // ShowDialog blocks until the edit form closes, so the reload always sees its
                 // changes, whatever the dialog result.
@@ -117,12 +117,12 @@ namespace OperateExamSystem
             try
             {
                 if (dgv.SelectedRows.Count < 1) return;
-                if (MessageBox.Show(string.Format("确定要删除该职员类型吗？"),
+                if (MessageBox.Show("确定要删除该职员类型吗？",
                     "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
                 long id;
                 // Only a value that parses as a long is put into the SQL; otherwise the delete is
                 // silently skipped.
-                if (!long.TryParse(_CurrentAreaID, out id)) return;
+                if (!long.TryParse(_CurrentTypeID, out id)) return;
                 // Soft delete: the row is kept and only flagged with c_status=0.
                 string strSQL = string.Format(@"update persontype set c_status=0 where id={0}", id);
                 DbObject.ExecSql(strSQL);
@@ -158,7 +158,7 @@ namespace OperateExamSystem
                 // Header clicks arrive with index -1 and have no row to read.
                 if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
                 // The "id" column is hidden but still bound, so its value can be read here.
-                _CurrentAreaID = dgv["id", e.RowIndex].Value.ToString();
+                _CurrentTypeID = dgv["id", e.RowIndex].Value.ToString();
             }
             catch (Exception ex)
             {
@@ -172,7 +172,7 @@ namespace OperateExamSystem
             {
                 // Arrow keys move the selection without a click, so the remembered row follows
                 // the selected one.
-                _CurrentAreaID = dgv.SelectedRows.Count > 0 ? string.Format("{0}", dgv.SelectedRows[0].Cells["id"].Value) : null;
+                _CurrentTypeID = dgv.SelectedRows.Count > 0 ? string.Format("{0}", dgv.SelectedRows[0].Cells["id"].Value) : null;
             }
             catch (Exception ex)
             {
@@ -185,7 +185,7 @@ namespace OperateExamSystem
             try
             {
                 if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
-                // Opens the double-clicked row itself rather than the stored _CurrentAreaID.
+                // Opens the double-clicked row itself rather than the stored _CurrentTypeID.
                 FrmEmployeeTypeChange objFrm = new FrmEmployeeTypeChange(dgv["id", e.RowIndex].Value.ToString());
                 objFrm.ShowDialog();
                 dgvDatabind();
