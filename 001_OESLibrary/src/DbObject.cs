@@ -147,8 +147,7 @@ namespace OESLibrary
 
         public static DateTime GetDateTime()
         {
-            DateTime returnDate = Convert.ToDateTime(DbObject.ExecScalar("Select GetDate()"));
-            return returnDate;
+            return Convert.ToDateTime(DbObject.ExecScalar("Select GetDate()"));
         }
 
         public static string EncryptDES(string encryptString, string encryptKey)
@@ -194,7 +193,7 @@ namespace OESLibrary
 
         public static string MD5Encrypt(string strText)
         {
-            if (strText == string.Empty || strText == string.Empty)
+            if (strText == string.Empty)
                 return "";
             System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create();
             byte[] result = md5.ComputeHash(Encoding.UTF8.GetBytes(strText));

@@ -66,8 +66,8 @@ namespace OESLibrary
                         DbObject.ExecSql(conn, trans, string.Format("delete {0} where c_eid=@eid", t), new SqlParameter("@eid", (object)ExamID ?? DBNull.Value));
                     }
 
-                    DbObject.ExecSql(conn, trans, string.Format("delete Ap_Vouchs where Auto_ID not in (select Auto_ID from Ap_Vouch)"));
-                    DbObject.ExecSql(conn, trans, string.Format("delete GL_accvouchDtl where i_id not in (select i_id from GL_accvouch)"));
+                    DbObject.ExecSql(conn, trans, "delete Ap_Vouchs where Auto_ID not in (select Auto_ID from Ap_Vouch)");
+                    DbObject.ExecSql(conn, trans, "delete GL_accvouchDtl where i_id not in (select i_id from GL_accvouch)");
                     trans.Commit();
                 }
                 catch

@@ -14,7 +14,7 @@ namespace OperateExamSystem
         private ToolStripButton btnMake;
 
         public FrmBillVouch(BillVouchType t)
-            : base((BillListType)(int)t, t.ToString(), true)
+            : base((BillListType)t, t.ToString(), true)
         {
             btnDelete.Visible = false;
             btnMake = new ToolStripButton(" 生成凭证", Properties.Resources.正确, btnMake_Click, "btnMake");

@@ -284,7 +284,7 @@ namespace OperateExamSystem
             {
                 lblBill.Text = _CurrentUserName;
                 // No number is shown for a new voucher until it is saved.
-                lblVoucherNo.Text = string.Format("记-自动编号");
+                lblVoucherNo.Text = "记-自动编号";
                 this.dtp.Value = _OperDate;
             }
             else
@@ -357,7 +357,7 @@ namespace OperateExamSystem
                 if (omvalue != null && omvalue != DBNull.Value)
                     omvalue = Convert.ToInt32(omvalue) + 1;
                 else
-                    omvalue = (object)1;
+                    omvalue = 1;
                 using (SqlConnection conn = new SqlConnection(OESLibrary.DbObject._ConnectionString))
                 {
                     conn.Open();
@@ -778,8 +778,8 @@ namespace OperateExamSystem
             {
                 // Two confirmations are required because nothing in this form clears bdelete
                 // again.
-                if (MessageBox.Show(string.Format("确定要作废此张凭证吗？"), "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes) return;
-                if (MessageBox.Show(string.Format("作废后此凭证不再生效，不可还原，确定要作废吗？"), "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes) return;
+                if (MessageBox.Show("确定要作废此张凭证吗？", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes) return;
+                if (MessageBox.Show("作废后此凭证不再生效，不可还原，确定要作废吗？", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes) return;
 
                 // Voiding only sets a flag; the header and detail rows remain.
                 OESLibrary.DbObject.ExecSql(string.Format("update GL_accvouch set bdelete=1 where i_id={0}", this._VouchID));

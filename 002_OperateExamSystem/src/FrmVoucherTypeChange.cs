@@ -11,7 +11,7 @@ namespace OperateExamSystem
     /// Dialog for creating or editing one vouchertype row; _CurrentTypeID decides which, and the
     /// eight account combos share one chart-of-accounts query.
     /// </summary>
-    public class FrmVoucherTypeChange : OperateExamSystem.FrmMethod
+    public class FrmVoucherTypeChange : FrmMethod
     {
         /// <summary>
         /// Stays null when created by the parameterless constructor, which makes the save insert
@@ -105,8 +105,8 @@ namespace OperateExamSystem
             // placeholder row below can be stored in it; an int column would reject it.
             DataTable dt = GetTable(@"select cast(i_id as varchar) as i_id,ccode+' '+ccode_name as Name from code 
                 where c_accid=@AccountID and c_eid=@ExamID and c_status=1 order by ccode",
-                new SqlParameter("@AccountID", SqlText(FrmVoucherTypeChange._CurrentAccountID)),
-                new SqlParameter("@ExamID", SqlText(FrmVoucherTypeChange._CurrentExamID)));
+                new SqlParameter("@AccountID", SqlText(_CurrentAccountID)),
+                new SqlParameter("@ExamID", SqlText(_CurrentExamID)));
             // Leading placeholder row with an empty i_id lets each account combo be left unset;
             // saving it writes an empty string.
             DataRow row = dt.NewRow();
@@ -205,8 +205,8 @@ namespace OperateExamSystem
                     // and exam unchanged.
                     if (string.IsNullOrEmpty(this._CurrentTypeID))
                     {
-                        cmd.Parameters.AddWithValue("@AccountID", SqlText(FrmVoucherTypeChange._CurrentAccountID));
-                        cmd.Parameters.AddWithValue("@ExamID", SqlText(FrmVoucherTypeChange._CurrentExamID));
+                        cmd.Parameters.AddWithValue("@AccountID", SqlText(_CurrentAccountID));
+                        cmd.Parameters.AddWithValue("@ExamID", SqlText(_CurrentExamID));
                     }
                     else
                     {
